@@ -1,5 +1,4 @@
 using Microsoft.WindowsAPICodePack.Sensors;
-using Microsoft.WindowsAPICodePack.Shell;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -586,7 +585,7 @@ namespace zenraTra
 
                 Titeltext();
 
-                foreach (Form MDIForm in MdiParent.MdiChildren)             // suche nach bestehenden StreamWriter für alle Hauptformen im MDI-Cotainerbereich
+                if (MdiParent != null) foreach (Form MDIForm in MdiParent.MdiChildren)             // suche nach bestehenden StreamWriter für alle Hauptformen im MDI-Cotainerbereich
                 {
                     BASISPROJEKT Basisprojekt = ((BASISPROJEKT)MDIForm);
                     if (Basisprojekt.BGlobals.SWriter != null)
@@ -873,7 +872,7 @@ namespace zenraTra
                     BGlobals.BasisKontextMenue.Dispose();
                     BGlobals.BasisKontextMenue = null;
 
-                    if (MdiParent.MdiChildren.Length <= 1 && BGlobals.SWriter != null)       // Hauptform des MDI-Containers
+                    if ((MdiParent == null || MdiParent.MdiChildren.Length <= 1) && BGlobals.SWriter != null)       // Hauptform des MDI-Containers
                     {
                         BGlobals.SWriter.Close();
                         BGlobals.SWriter.Dispose();
