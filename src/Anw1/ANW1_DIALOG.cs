@@ -477,7 +477,7 @@ namespace Anw1
 
             if (ea.CloseReason == CloseReason.FormOwnerClosing)
             {
-                foreach (Form baseproject2 in this.Owner.MdiParent.MdiChildren)
+                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
                     baspr = null;
                     baspr = (zenraTra.BASISPROJEKT)(object)baseproject2;
@@ -521,7 +521,7 @@ namespace Anw1
                     mdi2.MDIGlobals.Anw1_Dialog = null;
                 }
 
-                foreach (Form baseproject2 in this.Owner.MdiParent.MdiChildren)
+                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
                     bp = (zenraTra.BASISPROJEKT)(object)baseproject2;
                     anw1 = bp as ANWENDUNG1;
@@ -574,7 +574,7 @@ namespace Anw1
             try {
             ANWENDUNG1 anw;
 
-            foreach (Form baseproject2 in this.Owner.MdiParent.MdiChildren)
+            foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
             {
                 zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)(object)baseproject2);
                 if (baspr is ANWENDUNG1)
@@ -602,7 +602,7 @@ namespace Anw1
             try {
                 ANWENDUNG1 anw;
 
-                foreach (Form baseproject2 in this.Owner.MdiParent.MdiChildren)
+                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
                     zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)(object)baseproject2);
                     if (baspr is ANWENDUNG1)

@@ -811,7 +811,7 @@ namespace MDIPrj
           Menue2[i] = new MenuItem(MDIGlobals.FormenMenueTexte[UsrLanguageindex, i, 0], Callback2);
           Menue2[i].Select += Select2;
         }
-        // The check mark reflects StBarAnzeige only when the menu is built.
+        // The check mark reflects StBarAnzeige; the StBarAnzeige setter keeps it current.
         Menue2[(int) Formen_Menue.Statuszeile_Toggle].Checked = MDIGlobals.StBarAnzeige;
         tmpMenue.MenuItems[(int) Haupt_Menue.Formen].MenuItems.AddRange(Menue2);
         // MdiList makes Windows Forms append the open child windows to the Formen menu.
@@ -1081,13 +1081,11 @@ namespace MDIPrj
             Prj.BGlobals.Help_Language = MDIGlobals.Help_Language;
             Prj.Show();
             break;
-          // Each child is asked to close by clicking the first item of the first menu in its own
-          // BasisHauptMenue, not by calling Close.
+          // Closes every open child without asking.
           case (int) Programm_Menue.Formular_schliessen:
             foreach (Form prj in MdiChildren)
             {
-              BASISPROJEKT bProgramm = (BASISPROJEKT) prj;
-              bProgramm.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[0].PerformClick();
+              prj.Close();
             }        
             break;
           case (int) Programm_Menue.Formular_schliessen_alle:
@@ -1252,8 +1250,8 @@ namespace MDIPrj
           LayoutMdi (System.Windows.Forms.MdiLayout.TileHorizontal);
           break;
         case (int) Formen_Menue.Statuszeile_Toggle:
-          // The value is written to StBarAnzeige so the next save keeps it; the check mark changes
-          // only when the menu is rebuilt.
+          // The value is written to StBarAnzeige so the next save keeps it; its setter moves the
+          // check mark.
           MDIGlobals.StBar.Visible = !MDIGlobals.StBar.Visible;
           MDIGlobals.StBarAnzeige = MDIGlobals.StBar.Visible;                   // Umsetzung für die Konfiguration
           break;
