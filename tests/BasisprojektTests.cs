@@ -1,0 +1,190 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using zenraTra;
+
+/// <summary>J2, J10 bis J13, J15 bis J17, J23: das Basisprojekt-Fenster</summary>
+public class BasisprojektTests
+{
+    const BindingFlags Intern = BindingFlags.NonPublic | BindingFlags.Instance;
+
+    static BASISPROJEKT Starten()
+    {
+        BASISPROJEKT b = new BASISPROJEKT();
+        b.Show();
+        Assert.True(Bediener.Warten(() => b.BGlobals.BitmapGrafik != null && b.BGlobals.StBar != null));
+        return b;
+    }
+
+    static MenuItem Menue(BASISPROJEKT b, int Haupt, int Punkt) { return b.BGlobals.BasisHauptMenue.MenuItems[Haupt].MenuItems[Punkt]; }
+
+    static int Farbpunkte(Bitmap bmp)
+    {
+        lock (bmp) return Enumerable.Range(0, bmp.Width / 4).Sum(x => Enumerable.Range(0, bmp.Height / 4).Count(y => bmp.GetPixel(x * 4, y * 4).ToArgb() != 0));
+    }
+
+    [Fact]
+    public void J2_Basisprojekt_startet_allein_zeichnet_und_schliesst_ohne_Ausnahme()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            string Titel = null; int Punkte = 0; int Ausnahmen = -1;
+            Timer Pruefung = new Timer { Interval = 2000 };
+            Pruefung.Tick += (s, e) =>
+            {
+                Pruefung.Stop();
+                BASISPROJEKT b = (BASISPROJEKT)Application.OpenForms.Cast<Form>().First(f => f is BASISPROJEKT);
+                Titel = b.Text; Punkte = Farbpunkte(b.BGlobals.BasisBitmap); Ausnahmen = b.BGlobals.catch_Ausnahmen;
+                b.Close();
+            };
+            Pruefung.Start();
+            typeof(BPRJMAINCLASS).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal("0. Basisprogramm", Titel);
+            Assert.True(Punkte > 0);
+            Assert.Equal(0, Ausnahmen);
+            Assert.True(File.Exists(Path.Combine(Bediener.Ordner, "MDIFormen_Exceptions.txt")));
+            Assert.Equal(100, new FileInfo(Path.Combine(Bediener.Ordner, "Init_Daten", "Init_Daten.bin")).Length);
+            Assert.DoesNotContain(Bediener.Meldungen, m => m.Contains(BASIS_TEXTE.MessageBoxTexte[0, 5]));
+        });
+    }
+
+    [Fact]
+    public void J10_Animation_zaehlt_Aufrufe_und_Pause_ueber_Menue_Kontextmenue_Maus_und_Taste()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            Assert.True(Bediener.Warten(() => b.BGlobals.AufrufFilterAnz > 0, 5000));
+            Assert.True(Farbpunkte(b.BGlobals.BasisBitmap) > 0);
+            MenuItem Pause = Menue(b, 0, 0);
+            Assert.Equal(Shortcut.F3, Pause.Shortcut);
+
+            Pause.PerformClick();
+            Bediener.Warten(100);
+            Assert.True(b.BGlobals.Pause && Pause.Checked && b.BGlobals.BasisKontextMenue.MenuItems[0].Checked);
+            int Stand = Farbpunkte(b.BGlobals.BasisBitmap);
+            Bediener.Warten(300);
+            Assert.Equal(Stand, Farbpunkte(b.BGlobals.BasisBitmap));
+
+            b.BGlobals.BasisKontextMenue.MenuItems[0].PerformClick();
+            Bediener.Warten(100);
+            Assert.False(b.BGlobals.Pause || Pause.Checked);
+
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+            Assert.True(b.BGlobals.Pause);
+            Pause.PerformClick();
+            Assert.False(b.BGlobals.Pause);
+            Bediener.Ereignis(b, "OnKeyDown", new KeyEventArgs(Keys.Pause));
+            Bediener.Warten(100);
+            Assert.True(b.BGlobals.Pause && Pause.Checked);
+        });
+    }
+
+    [Fact]
+    public void J11_Basisdialog_OK_uebernimmt_Abbrechen_nicht()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            Assert.Equal(Shortcut.CtrlB, Menue(b, 1, 0).Shortcut);
+            string Ueber = null;
+            Bediener.Antwort("BASIS_DIALOG", d =>
+            {
+                Bediener.Klicken(d, "checkBoxStatusBar");
+                Bediener.Klicken(d, "checkBoxHauptMenue");
+                Bediener.Element<NumericUpDown>(d, "OpacityNumericUpDown").Value = 80;
+                Bediener.Klicken(d, "HgrTransparentCheckBox");
+                Bediener.Klicken(d, "QualitaethochRadioButton");
+                Bediener.Klicken(d, "POhalbRadioButton");
+                Bediener.Klicken(d, "RB_BDS_English");
+                d.ActiveControl = Bediener.Element<Control>(d, "HgrTransparentCheckBox");
+                Bediener.Ereignis(d, "OnHelpRequested", new HelpEventArgs(Point.Empty));       // F1
+                Bediener.Antwort("UEBERDIALOG", u => { Ueber = ((UEBERDIALOG)u).Ueber_TextBox.Text; u.Close(); });
+                Bediener.Klicken(d, "InfoButton");
+                Bediener.Klicken(d, "OK");
+            });
+            Menue(b, 1, 0).PerformClick();
+            Assert.False(b.BGlobals.StBar.Visible || b.BGlobals.StBarAnzeige);
+            Assert.Null(b.Menu);
+            Assert.Equal(0.8, b.Opacity, 2);
+            Assert.Equal(b.BackColor, b.TransparencyKey);
+            Assert.Equal(2, b.BGlobals.GrafikQualitaet);
+            Assert.Equal(1, b.BGlobals.PixelOffset);
+            Assert.Equal(2, b.BGlobals.User_Language);
+            Assert.Equal(2, b.BGlobals.Help_Language);
+            Assert.Equal("0. Basis-Program", b.Text);
+            Assert.Equal(2, Bediener.Meldungen.Count);      // Startwerte fehlen, dann die F1-Hilfe
+            Assert.StartsWith(".Net-Basisprojekt 3.0", Ueber);
+
+            Bediener.Antwort("BASIS_DIALOG", d =>
+            {
+                Bediener.Klicken(d, "checkBoxStatusBar");
+                Bediener.Klicken(d, "RB_BDS_French");
+                Bediener.Klicken(d, "Abbrechen");
+            });
+            b.BGlobals.BasisKontextMenue.MenuItems[2].PerformClick();
+            Assert.False(b.BGlobals.StBar.Visible);
+            Assert.Equal(2, b.BGlobals.User_Language);
+        });
+    }
+
+    [Theory]
+    [InlineData(".png", "89504E47")]
+    [InlineData(".bmp", "424D")]
+    [InlineData(".gif", "47494638")]
+    [InlineData(".jpg", "FFD8FF")]
+    [InlineData(".tif", "49492A00")]
+    public void J12_Bild_speichern_im_Format_der_Endung(string Endung, string Kennung)
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            string Datei = Path.Combine(Bediener.Ordner, "Bild" + Endung);
+            File.Delete(Datei);
+            Assert.Equal(Shortcut.CtrlS, Menue(b, 1, 2).Shortcut);
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
+            Menue(b, 1, 2).PerformClick();
+            Assert.True(b.BGlobals.Pause);
+            byte[] Kopf = File.ReadAllBytes(Datei).Take(Kennung.Length / 2).ToArray();
+            Assert.Equal(Kennung, BitConverter.ToString(Kopf).Replace("-", ""));
+        });
+    }
+
+    [Fact]
+    public void J13_Bild_laden_mit_Rollbalken_Rad_und_Tasten_und_Fehlermeldung()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            string Datei = Path.Combine(Bediener.Ordner, "gross.png");
+            using (Bitmap gross = new Bitmap(1500, 1200)) { using (Graphics g = Graphics.FromImage(gross)) g.Clear(Color.Red); gross.Save(Datei); }
+            Assert.Equal(Shortcut.CtrlL, Menue(b, 1, 3).Shortcut);
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
+            Menue(b, 1, 3).PerformClick();
+            Assert.True(b.BGlobals.Image_Anzeige);
+            Assert.Equal(new Size(1500, 1200), b.BGlobals.BasisBitmap.Size);
+            Assert.True(b.BGlobals.VSProps.Maximum > 0 && b.BGlobals.HSProps.Maximum > 0);
+
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 0, ScrollOrientation.VerticalScroll));
+            Assert.Equal(1, b.BGlobals.VSProps.Value);
+            Bediener.Ereignis(b, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 120));
+            Assert.Equal(121, b.BGlobals.VSProps.Value);
+
+            string Text = Path.Combine(Bediener.Ordner, "kein_Bild.png");
+            File.WriteAllText(Text, "kein Bild");
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Text));
+            Menue(b, 1, 3).PerformClick();
+            Assert.Contains(BASIS_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
+            Assert.False(b.BGlobals.Image_Anzeige);
+        });
+    }
+}
