@@ -43,9 +43,9 @@ public static class Bediener
             catch (Exception ex) { Fehler = ex; }
             finally
             {
-                Uhr.Stop();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) { try { f.Close(); } catch { } }
                 Warten(100);
+                Uhr.Stop();
             }
         });
         t.SetApartmentState(ApartmentState.STA);
