@@ -16,7 +16,7 @@ public class BasisprojektTests
     {
         BASISPROJEKT b = new BASISPROJEKT();
         b.Show();
-        Assert.True(Bediener.Warten(() => b.BGlobals.BitmapGrafik != null && b.BGlobals.StBar != null));
+        Assert.True(Bediener.Warten(() => b.BGlobals.BitmapGrafik != null && b.BGlobals.StBar != null), "GDI " + (b.BGlobals.GDIPlus != null) + " Bitmap " + (b.BGlobals.BasisBitmap != null) + " StBar " + (b.BGlobals.StBar != null) + " " + string.Join("|", Bediener.Meldungen));
         return b;
     }
 
@@ -179,12 +179,122 @@ public class BasisprojektTests
             Bediener.Ereignis(b, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 120));
             Assert.Equal(121, b.BGlobals.VSProps.Value);
 
+            // Rollbalken bleiben in ihren Grenzen
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbTrack, 5000, ScrollOrientation.HorizontalScroll));
+            Assert.Equal(b.BGlobals.HSProps.Maximum, b.BGlobals.HSProps.Value);
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.LargeDecrement, 0, ScrollOrientation.VerticalScroll));
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.LargeDecrement, 0, ScrollOrientation.VerticalScroll));
+            Assert.Equal(0, b.BGlobals.VSProps.Value);
+            Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.Last, 0, ScrollOrientation.VerticalScroll));
+            Assert.Equal(b.BGlobals.VSProps.Maximum, b.BGlobals.VSProps.Value);
+
             string Text = Path.Combine(Bediener.Ordner, "kein_Bild.png");
             File.WriteAllText(Text, "kein Bild");
             Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Text));
             Menue(b, 1, 3).PerformClick();
             Assert.Contains(BASIS_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
             Assert.False(b.BGlobals.Image_Anzeige);
+        });
+    }
+
+    [Fact]
+    public void J15_Statuszeile_Sprachen_Hilfesprachen_und_Ueber()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            Menue(b, 1, 5).PerformClick();
+            Assert.False(b.BGlobals.StBar.Visible || Menue(b, 1, 5).Checked);
+            Menue(b, 1, 5).PerformClick();
+            Assert.True(b.BGlobals.StBar.Visible && Menue(b, 1, 5).Checked);
+
+            Menue(b, 2, 0).MenuItems[5].PerformClick();                    // Französisch
+            Assert.Equal("0. " + BASIS_TEXTE.BasisTexte[5, 0], b.Text);
+            Assert.Equal(BASIS_MENUE_TEXTE.HauptMenueTexte[5, 2, 0], b.BGlobals.BasisHauptMenue.MenuItems[2].Text);
+            Assert.Equal(BASIS_TEXTE.BasisTexte[5, 2], b.BGlobals.StBar.Panels[0].Text);
+            Menue(b, 2, 0).MenuItems[6].MenuItems[6].PerformClick();       // Hilfetext: andere
+            Assert.Equal(6, b.BGlobals.User_Language);
+            Assert.Equal(7, b.BGlobals.Help_Language);
+            Assert.True(Menue(b, 2, 0).MenuItems[6].MenuItems[6].Checked);
+
+            string Ueber = null;
+            Bediener.Antwort("UEBERDIALOG", u => { Ueber = ((UEBERDIALOG)u).Ueber_TextBox.Text; u.Close(); });
+            Menue(b, 2, 5).PerformClick();
+            Assert.StartsWith(BASIS_TEXTE.BasisTexte[5, 1], Ueber);
+            Assert.Contains("zenraTra", Ueber);
+            Assert.Contains("CLR " + Environment.Version, Ueber);
+            Assert.Contains(".Net-Platform: " + IntPtr.Size * 8 + " Bit", Ueber);
+        });
+    }
+
+    [Fact]
+    public void J16_Startwerte_beim_Schliessen_geschrieben_und_beim_Laden_gelesen()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            Assert.Contains(BASIS_TEXTE.MessageBoxTexte[0, 1], Bediener.Meldungen);     // noch keine Startwerte
+            b.BGlobals.GrafikQualitaet = 3;
+            b.BGlobals.PixelOffset = 2;
+            Menue(b, 0, 0).PerformClick();                                             // Pause
+            b.Close();
+            Bediener.Meldungen.Clear();
+            BASISPROJEKT c = Starten();
+            Assert.Empty(Bediener.Meldungen);
+            Assert.Equal(3, c.BGlobals.GrafikQualitaet);
+            Assert.Equal(2, c.BGlobals.PixelOffset);
+            Assert.True(c.BGlobals.Pause && Menue(c, 0, 0).Checked);
+            // über Fenster 1 wird die Datei nach der Fensternummer benannt
+            c.BGlobals.ProgrammNr = 3;
+            string Datei = c.Programm_Init(2, @"\Init_Daten\Init_Daten.bin");
+            Assert.Equal("Init_Daten3.bin", Path.GetFileName(Datei));
+            Assert.Equal(100, new FileInfo(Path.Combine(Bediener.Ordner, "Init_Daten", "Init_Daten3.bin")).Length);
+        });
+    }
+
+    [Fact]
+    public void J17_Ausnahmen_in_die_Datei_und_ihre_Zahl_beim_Schliessen()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            string Text = Path.Combine(Bediener.Ordner, "kein_Bild.bmp");
+            File.WriteAllText(Text, "kein Bild");
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Text));
+            Menue(b, 1, 3).PerformClick();
+            Assert.Equal(1, b.BGlobals.catch_Ausnahmen);
+            b.Close();
+            Assert.Contains("1" + BASIS_TEXTE.MessageBoxTexte[0, 5], Bediener.Meldungen);
+            string[] Zeilen = File.ReadAllLines(Path.Combine(Bediener.Ordner, "MDIFormen_Exceptions.txt"));
+            Assert.True(Zeilen.Length >= 3);
+        });
+    }
+
+    [Fact]
+    public void J23_Beschleunigungssensor_liefert_Messwerte_oder_fehlt()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            Environment.SetEnvironmentVariable("MDI_BESCHLEUNIGUNG_G", null);
+            Assert.False(b.BSSensor_Init());
+            Assert.False(b.Neue_Beschleunigung);
+            try
+            {
+                Environment.SetEnvironmentVariable("MDI_BESCHLEUNIGUNG_G", "0.5 -0.25 1");
+                Assert.True(b.BSSensor_Init());
+                Assert.True(b.Neue_Beschleunigung);
+                Assert.Equal(0.5f, b.Beschleunigung.X);
+                Assert.Equal(-0.25f, b.Beschleunigung.Y);
+                Assert.Equal(1f, b.Beschleunigung.Z);
+                b.BSSensor_Exit();
+                Assert.Null(b.BSSensor);
+            }
+            finally { Environment.SetEnvironmentVariable("MDI_BESCHLEUNIGUNG_G", null); }
         });
     }
 }
