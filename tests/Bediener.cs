@@ -143,7 +143,7 @@ public static class Bediener
     }
 
     /// <summary>Ruft eine geschützte Methode auf, wie das Fenster sie bei einem Ereignis aufruft (OnKeyDown, OnMouseDown ...).</summary>
-    public static void Ereignis(Control Ziel, string Methode, EventArgs ea)
+    public static void Ereignis(object Ziel, string Methode, EventArgs ea)
     {
         MethodInfo m = null;
         for (Type t = Ziel.GetType(); m == null && t != null; t = t.BaseType)

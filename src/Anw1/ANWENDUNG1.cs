@@ -693,7 +693,7 @@ namespace Anw1
 					ll.TextAlign = ContentAlignment.MiddleCenter;
 					// Für den Link benötigte Variable
 					string s;
-					s = "http://www.demo-studio.example";
+					s = "http://www.devsite.example";
 					ll.Links.Add(ll.Text.IndexOf(s), s.Length, "http://www.demo-studio.example");
 					dlg1.textBoxDescription.Text =  "";
 					switch (BGlobals.User_Language)

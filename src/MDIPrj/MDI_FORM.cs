@@ -1304,7 +1304,7 @@ namespace MDIPrj
           link.LinkClicked += new LinkLabelLinkClickedEventHandler(this.WebLinkLabel_LinkClicked);
           link.Text = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 1 ];
           link.TextAlign = ContentAlignment.MiddleCenter;
-          string strLink = "www.vendor.example";
+          string strLink = "www.devshop.example";
           // Start is the word's position in the link text and length its length; LinkData carries
           // the target that WebLinkLabel_LinkClicked opens.
           link.Links.Add(link.Text.IndexOf(strLink), strLink.Length, "http://www.vendor.example");
