@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Anw1;
+using MDIPrj;
+using Xunit;
+
+/// <summary>J3, J18 bis J22: das Anwendung-1-Fenster allein und in der MDI-Formverwaltung</summary>
+public class Anwendung1Tests
+{
+    static MenuItem Raum(ANWENDUNG1 a, int i) { return a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[2].MenuItems[i]; }
+
+    [Fact]
+    public void J3_Anwendung1_allein_Dialog_OK_behaelt_Abbrechen_stellt_her()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            string Titel = null; int ModusAbbruch = -1, LichtAbbruch = -1, ModusOK = -1, LichtOK = -1; bool Offen = true;
+            Timer Pruefung = new Timer { Interval = 1500 };
+            Pruefung.Tick += (s, e) =>
+            {
+                Pruefung.Stop();
+                ANWENDUNG1 a = (ANWENDUNG1)Application.OpenForms.Cast<Form>().First(f => f is ANWENDUNG1);
+                Titel = a.Text;
+                a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].PerformClick();          // Dialog (Strg+D)
+                ANW1_DIALOG d = a.A1Dialog;
+                Bediener.Element<TabControl>(d, "tabControl1").SelectedIndex = 1;
+                Bediener.Klicken(d, "RGkeineRadioButton");
+                Bediener.Element<VScrollBar>(d, "Umgebungslicht_ScrollBar").Value = 30;
+                Bediener.Klicken(d, "Abbrechen");
+                ModusAbbruch = a.AGlobals.Raumgrafik; LichtAbbruch = a.AGlobals.Umgebungslichtwert;
+                Offen = a.OwnedForms.Any(f => f.Visible);
+
+                a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[3].PerformClick();
+                d = a.A1Dialog;
+                Bediener.Element<TabControl>(d, "tabControl1").SelectedIndex = 1;
+                Bediener.Klicken(d, "RGMuster1RadioButton");
+                Bediener.Element<VScrollBar>(d, "Umgebungslicht_ScrollBar").Value = 40;
+                Bediener.Klicken(d, "OK");
+                ModusOK = a.AGlobals.Raumgrafik; LichtOK = a.AGlobals.Umgebungslichtwert;
+                a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[5].PerformClick();          // Beenden
+            };
+            Pruefung.Start();
+            typeof(ANW1MAINCLASS).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal("0. Anwendung 1 (Testversion)", Titel);
+            Assert.Equal(2, ModusAbbruch);
+            Assert.Equal(100, LichtAbbruch);
+            Assert.False(Offen);
+            Assert.Equal(0, ModusOK);
+            Assert.Equal(40, LichtOK);
+            Assert.True(File.Exists(Path.Combine(Bediener.Ordner, "Init_Daten", "Anw1_Daten.bin")));
+        });
+    }
+
+    [Fact]
+    public void J18_bis_J22_Raumgrafik_Dialog_Lichtsensor_Beenden_Startwerte_im_MDI()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            Bediener.Antwort("SPRACHE_DIALOG", d => Bediener.Klicken(d, "OK"));
+            Bediener.Antwort("LIZENZ_DIALOG", d => Bediener.Klicken(d, "OK"));
+            Bediener.Antwort("REGISTRIERUNGS_DIALOG", d => d.Close());
+            MDI_FORM m = new MDI_FORM();
+            m.Show();
+            Assert.True(Bediener.Warten(() => m.MDIGlobals.TESTVERSION && m.Text.Contains("(") && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
+            m.MDIGlobals.HauptMenue.MenuItems[0].MenuItems[0].PerformClick();
+            ANWENDUNG1 a = (ANWENDUNG1)m.MdiChildren[0];
+            Assert.True(Bediener.Warten(() => a.BGlobals.BitmapGrafik != null));
+
+            // J18: Raumgrafik über Menü und Kontextmenü, Radiomarken in beiden
+            Raum(a, 4).PerformClick();
+            Assert.Equal(4, a.AGlobals.Raumgrafik);
+            Assert.True(Raum(a, 4).Checked && a.BGlobals.BasisKontextMenue.MenuItems[6].MenuItems[4].Checked && !Raum(a, 2).Checked);
+            a.BGlobals.BasisKontextMenue.MenuItems[6].MenuItems[1].PerformClick();
+            Assert.Equal(1, a.AGlobals.Raumgrafik);
+            Assert.True(Raum(a, 1).Checked && !Raum(a, 4).Checked);
+
+            // J19/J20: ein Dialog für alle Anwendung-1-Fenster; Lichtsensor
+            a.BGlobals.BasisKontextMenue.MenuItems[7].PerformClick();
+            ANW1_DIALOG d = m.MDIGlobals.Anw1_Dialog;
+            Assert.NotNull(d);
+            Bediener.Element<TabControl>(d, "tabControl1").SelectedIndex = 1;
+            Environment.SetEnvironmentVariable("MDI_LICHTSENSOR_LUX", null);
+            CheckBox Sensor = Bediener.Element<CheckBox>(d, "Umgebungslicht_CheckBox");
+            Sensor.Checked = true;
+            Bediener.Ereignis(Sensor, "OnClick", EventArgs.Empty);
+            Assert.Contains(ANW1_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
+            Assert.False(Sensor.Checked || a.AGlobals.Lichtsensor_aktiv);
+            Bediener.Klicken(d, "OK");
+
+            // J21: Info-Box mit Logo; Beenden schließt das Fenster; J22: Startwerte geschrieben
+            bool Logo = false;
+            Bediener.Antwort("ABOUTBOX", b => { Logo = ((ABOUTBOX)b).logoPictureBox.Image != null; b.Close(); });
+            a.BGlobals.BasisHauptMenue.MenuItems[2].MenuItems[5].PerformClick();
+            Assert.True(Logo);
+            a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[5].PerformClick();
+            Assert.Empty(m.MdiChildren);
+            byte[] Daten = File.ReadAllBytes(Path.Combine(Bediener.Ordner, "Init_Daten", "Anw1_Daten.bin"));
+            Assert.True(Daten.Length > 100);
+        });
+    }
+}
