@@ -86,10 +86,18 @@ public class Anwendung1Tests
             Bediener.Element<TabControl>(d, "tabControl1").SelectedIndex = 1;
             Environment.SetEnvironmentVariable("MDI_LICHTSENSOR_LUX", null);
             CheckBox Sensor = Bediener.Element<CheckBox>(d, "Umgebungslicht_CheckBox");
-            Sensor.Checked = true;
             Bediener.Ereignis(Sensor, "OnClick", EventArgs.Empty);
             Assert.Contains(ANW1_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
             Assert.False(Sensor.Checked || a.AGlobals.Lichtsensor_aktiv);
+            try
+            {
+                Environment.SetEnvironmentVariable("MDI_LICHTSENSOR_LUX", "55");
+                Bediener.Ereignis(Sensor, "OnClick", EventArgs.Empty);
+                Assert.True(Sensor.Checked && a.AGlobals.Lichtsensor_aktiv);
+                Assert.Equal(55, a.AGlobals.Umgebungslichtwert);
+                Assert.Equal("55", Bediener.Element<TextBox>(d, "Umgebungslicht_TextBox").Text);
+            }
+            finally { Environment.SetEnvironmentVariable("MDI_LICHTSENSOR_LUX", null); }
             Bediener.Klicken(d, "OK");
 
             // J21: Info-Box mit Logo; Beenden schließt das Fenster; J22: Startwerte geschrieben
