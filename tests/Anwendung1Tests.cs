@@ -111,4 +111,38 @@ public class Anwendung1Tests
             Assert.True(Daten.Length > 100);
         });
     }
+
+    [Fact]
+    public void Raumgrafik_Regeln_Abdunkeln_und_Musterfolge()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            ANWENDUNG1 a = new ANWENDUNG1();
+            a.Show();
+            Assert.True(Bediener.Warten(() => a.BGlobals.BitmapGrafik != null));
+
+            // Diffuse_Reflexion: Abstand 10 bei Licht 100 teilt durch 5, doppeltes Licht halbiert den Abstand, kein Licht ist schwarz
+            System.Drawing.Color Farbe = System.Drawing.Color.White;
+            a.AGlobals.Umgebungslichtwert = 100;
+            a.EProcs.Diffuse_Reflexion(ref Farbe, 10);
+            Assert.Equal(System.Drawing.Color.FromArgb(51, 51, 51).ToArgb(), Farbe.ToArgb());
+            Farbe = System.Drawing.Color.White;
+            a.AGlobals.Umgebungslichtwert = 200;
+            a.EProcs.Diffuse_Reflexion(ref Farbe, 10);
+            Assert.Equal(113, Farbe.R);
+            Farbe = System.Drawing.Color.White;
+            a.AGlobals.Umgebungslichtwert = 0;
+            a.EProcs.Diffuse_Reflexion(ref Farbe, 10);
+            Assert.Equal(System.Drawing.Color.Black.ToArgb(), Farbe.ToArgb());
+            a.AGlobals.Umgebungslichtwert = 100;
+
+            // Hatchmuster: jede Wahl von "Muster" schaltet das Muster weiter, nach 52 wieder 6
+            a.AGlobals.HatchStyle = 51;
+            Raum(a, 1).PerformClick();
+            Assert.Equal(52, a.AGlobals.HatchStyle);
+            Raum(a, 1).PerformClick();
+            Assert.Equal(6, a.AGlobals.HatchStyle);
+        });
+    }
 }
