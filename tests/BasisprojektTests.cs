@@ -297,4 +297,23 @@ public class BasisprojektTests
             finally { Environment.SetEnvironmentVariable("MDI_BESCHLEUNIGUNG_G", null); }
         });
     }
+
+    [Theory]
+    [InlineData(1100, false, 1100)]     // mehr als drei Schritte daneben: springt
+    [InlineData(1040, false, 1020)]     // ein bis drei Schritte: ein Schritt (1/50) hin
+    [InlineData(960, false, 980)]
+    [InlineData(1010, false, 1000)]     // innerhalb eines Schritts: bleibt
+    [InlineData(1100, true, 1000)]      // in der Pause: bleibt
+    public void Aufrufkontrolle_filtert_die_Aufrufe_je_Sekunde(int Aufrufe, bool Pause, int Erwartet)
+    {
+        BASISPROJEKT b = new BASISPROJEKT();                    // ohne Fenster, also ohne Arbeitsthread
+        b.BGlobals.AufrufFilterAnz = 1000;
+        b.BGlobals.Pause = Pause;
+        typeof(BASISPROJEKT).GetField("InitZeit", Intern).SetValue(b, false);
+        typeof(BASISPROJEKT).GetField("AufrufAnz", Intern).SetValue(b, Aufrufe - 1);
+        b.Systemzeit = DateTime.Now.AddSeconds(-1.5);
+        typeof(BASISPROJEKT).GetMethod("Aufrufkontrolle", Intern).Invoke(b, null);
+        Assert.Equal(Erwartet, b.BGlobals.AufrufFilterAnz);
+        Assert.Equal(1, b.Sekunden);
+    }
 }
