@@ -239,6 +239,7 @@ public class BasisprojektTests
             b.BGlobals.GrafikQualitaet = 3;
             b.BGlobals.PixelOffset = 2;
             Menue(b, 0, 0).PerformClick();                                             // Pause
+            Menue(b, 1, 5).PerformClick();                                             // Statuszeile aus
             b.Close();
             Bediener.Meldungen.Clear();
             BASISPROJEKT c = Starten();
@@ -246,6 +247,7 @@ public class BasisprojektTests
             Assert.Equal(3, c.BGlobals.GrafikQualitaet);
             Assert.Equal(2, c.BGlobals.PixelOffset);
             Assert.True(c.BGlobals.Pause && Menue(c, 0, 0).Checked);
+            Assert.False(c.BGlobals.StBarAnzeige || c.BGlobals.StBar.Visible);
             // über Fenster 1 wird die Datei nach der Fensternummer benannt
             c.BGlobals.ProgrammNr = 3;
             string Datei = c.Programm_Init(2, @"\Init_Daten\Init_Daten.bin");

@@ -421,7 +421,6 @@ namespace zenraTra
         {
             FormPanel = new Panel();
             FormPanel.Parent = this;				    	// wo das Panel angehängt wird
-            FormPanel.Dock = DockStyle.Fill;
             FormPanel.AutoScroll = false;
 
             VSProps = new VScrollProperties(FormPanel);
@@ -433,6 +432,7 @@ namespace zenraTra
             FormPanel.MouseDown += PanelOnMouseDown;
             FormPanel.MouseMove += PanelOnMouseMove;
             FormPanel.Scroll += PanelOnScroll;
+            FormPanel.Dock = DockStyle.Fill;                // erst nach dem Zuweisen von PanelOnResize, sonst fehlt ohne Statuszeile die Grafikfläche
         }
 
         public virtual void ErzeugeFormMenues(ref MainMenu BasisHauptMenue, ref ContextMenu BasisKontextMenue, int User_Language)                    // Menüs initialisieren
