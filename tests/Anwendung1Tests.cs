@@ -61,12 +61,7 @@ public class Anwendung1Tests
         Bediener.Ausfuehren(() =>
         {
             Bediener.Aufraeumen();
-            Bediener.Antwort("SPRACHE_DIALOG", d => Bediener.Klicken(d, "OK"));
-            Bediener.Antwort("LIZENZ_DIALOG", d => Bediener.Klicken(d, "OK"));
-            Bediener.Antwort("REGISTRIERUNGS_DIALOG", d => d.Close());
-            MDI_FORM m = new MDI_FORM();
-            m.Show();
-            Assert.True(Bediener.Warten(() => m.MDIGlobals.TESTVERSION && m.Text.Contains("(") && !Application.OpenForms.Cast<Form>().Any(f => f.Modal)));
+            MDI_FORM m = MDITests.Starten();
             m.MDIGlobals.HauptMenue.MenuItems[0].MenuItems[0].PerformClick();
             ANWENDUNG1 a = (ANWENDUNG1)m.MdiChildren[0];
             Assert.True(Bediener.Warten(() => a.BGlobals.BitmapGrafik != null));

@@ -13,7 +13,7 @@ public class MDITests
     static string Info;
 
     /// <summary>Startet das Programm und beantwortet die Lizenzprüfung wie ein Benutzer ohne Schlüssel.</summary>
-    static MDI_FORM Starten(bool EulaZustimmen = true)
+    internal static MDI_FORM Starten(bool EulaZustimmen = true)
     {
         Info = null;
         Bediener.Antwort("SPRACHE_DIALOG", d => { Bediener.Klicken(d, "RB_BDS_Deutsch"); Bediener.Klicken(d, "OK"); });
