@@ -318,4 +318,61 @@ public class BasisprojektTests
         Assert.Equal(Erwartet, b.BGlobals.AufrufFilterAnz);
         Assert.Equal(1, b.Sekunden);
     }
+
+    // Seitenzahl der neuesten PDF-Datei des Ersatzdruckers (cups-pdf legt sie in $HOME/PDF ab)
+    static int Seiten(string Ablage, int Vorher)
+    {
+        Func<string[]> Dateien = () => Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.pdf") : new string[0];
+        Assert.True(Bediener.Warten(() => Dateien().Length > Vorher, 30000));
+        string Datei = Dateien().OrderBy(File.GetLastWriteTime).Last();
+        Bediener.Warten(() => { try { return System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Datei)).Contains("%%EOF"); } catch (IOException) { return false; } }, 10000);
+        System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Datei)), @"/Count (\d+)");
+        return int.Parse(m.Groups[1].Value);
+    }
+
+    static T Druckfeld<T>(Form Dialog, string Feld)
+    {
+        object d = Dialog.GetType().GetField("owner", Intern).GetValue(Dialog);
+        return (T)d.GetType().GetField(Feld, Intern).GetValue(d);
+    }
+
+    [Fact]
+    public void J14_Drucken_teilt_das_Bild_auf_Seiten_Seitenbereich_und_Abbrechen_zur_Vorschau()
+    {
+        Bediener.Ausfuehren(() =>
+        {
+            Bediener.Aufraeumen();
+            BASISPROJEKT b = Starten();
+            string Datei = Path.Combine(Bediener.Ordner, "gross.png");
+            using (Bitmap gross = new Bitmap(1500, 1200)) { using (Graphics g = Graphics.FromImage(gross)) g.Clear(Color.Blue); gross.Save(Datei); }
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
+            Menue(b, 1, 3).PerformClick();
+            string Ablage = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            int Vorher = Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.pdf").Length : 0;
+
+            Assert.Equal(Shortcut.CtrlP, Menue(b, 1, 1).Shortcut);
+            Bediener.Antwort("DialogForm", d => Druckfeld<Button>(d, "accept_button").PerformClick());
+            Menue(b, 1, 1).PerformClick();
+            Assert.Equal(4, Seiten(Ablage, Vorher));
+            Console.WriteLine("4 Seiten");                 // 1500 x 1200 Punkte auf A4: zwei mal zwei Seiten
+
+            Bediener.Antwort("DialogForm", d =>
+            {
+                Druckfeld<RadioButton>(d, "radio_pages").Checked = true;
+                Druckfeld<TextBox>(d, "txtFrom").Text = "2";
+                Druckfeld<TextBox>(d, "txtTo").Text = "3";
+                Druckfeld<Button>(d, "accept_button").PerformClick();
+            });
+            b.BGlobals.BasisKontextMenue.MenuItems[3].PerformClick();
+            Assert.Equal(2, Seiten(Ablage, Vorher + 1));
+
+            bool Vorschau = false;
+            Bediener.Antwort("DialogForm", d => Druckfeld<Button>(d, "cancel_button").PerformClick());
+            Bediener.Antwort("DialogForm", d => ((IButtonControl)d.AcceptButton).PerformClick());      // Seite einrichten
+            Bediener.Antwort("PrintPreviewDialog", d => { Vorschau = true; d.Close(); });
+            Menue(b, 1, 1).PerformClick();
+            Assert.True(Vorschau);
+            Assert.Equal(0, b.BGlobals.catch_Ausnahmen);
+        });
+    }
 }

@@ -56,6 +56,8 @@ public static class Bediener
 
     static void Beantworten()
     {
+        Beantwortet.RemoveWhere(f => !f.Visible);                  // ein Dialog kann wieder gezeigt werden
+        foreach (Form f in Gesehen.Keys.Where(f => !f.Visible).ToArray()) Gesehen.Remove(f);
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
         {
             if (!f.Modal || !f.Visible || Beantwortet.Contains(f)) continue;

@@ -1239,10 +1239,12 @@ namespace zenraTra
 
         protected virtual void OnPrintPage(Object obj, PrintPageEventArgs ppea)
         {
+            RectangleF Seite = ppea.Graphics.VisibleClipBounds;                 // Druckbereich der Seite
+            if (Seite.Width <= 0 || Seite.Height <= 0) Seite = ppea.PageBounds;  // Mono (libgdiplus) liefert beim Drucken keinen sichtbaren Bereich
             if (SeitenAnzHoriz == -1)
             {
-                SeitenAnzHoriz = BGlobals.BasisBitmap.Width / (int)ppea.Graphics.VisibleClipBounds.Width + 1;
-                SeitenAnzVert = BGlobals.BasisBitmap.Height / (int)ppea.Graphics.VisibleClipBounds.Height + 1;
+                SeitenAnzHoriz = BGlobals.BasisBitmap.Width / (int)Seite.Width + 1;
+                SeitenAnzVert = BGlobals.BasisBitmap.Height / (int)Seite.Height + 1;
                 DruckerSeitenAnz = SeitenAnzHoriz * SeitenAnzVert;
 
                 // Seiten-Nr. berechnen
@@ -1259,23 +1261,23 @@ namespace zenraTra
             }
 
             // Bitmap-Seite auf eine Druckerseite positionieren
-            PointF ptPosition = new PointF(ppea.Graphics.VisibleClipBounds.Width / 2 - BGlobals.BasisBitmap.Width / 2,
-                ppea.Graphics.VisibleClipBounds.Height / 2 - BGlobals.BasisBitmap.Height / 2);
-            SizeF SeitenBreite = new SizeF(BGlobals.BasisBitmap.Width % ppea.Graphics.VisibleClipBounds.Width, BGlobals.BasisBitmap.Height % ppea.Graphics.VisibleClipBounds.Height);
+            PointF ptPosition = new PointF(Seite.Width / 2 - BGlobals.BasisBitmap.Width / 2,
+                Seite.Height / 2 - BGlobals.BasisBitmap.Height / 2);
+            SizeF SeitenBreite = new SizeF(BGlobals.BasisBitmap.Width % Seite.Width, BGlobals.BasisBitmap.Height % Seite.Height);
 
             if (ptPosition.X < 0)
             {
                 ptPosition.X = 0;
-                SeitenBreite.Width = ppea.Graphics.VisibleClipBounds.Width;
+                SeitenBreite.Width = Seite.Width;
             }
             if (ptPosition.Y < 0)
             {
                 ptPosition.Y = 0;
-                SeitenBreite.Height = ppea.Graphics.VisibleClipBounds.Height;
+                SeitenBreite.Height = Seite.Height;
             }
 
             RectangleF DestRect = new RectangleF(ptPosition, SeitenBreite);
-            RectangleF SrcRect = new RectangleF(SeitenNrHoriz * ppea.Graphics.VisibleClipBounds.Width, SeitenNrVert * ppea.Graphics.VisibleClipBounds.Height, SeitenBreite.Width, SeitenBreite.Height);
+            RectangleF SrcRect = new RectangleF(SeitenNrHoriz * Seite.Width, SeitenNrVert * Seite.Height, SeitenBreite.Width, SeitenBreite.Height);
             try
             {
                 ppea.Graphics.DrawImage(BGlobals.BasisBitmap, DestRect, SrcRect, GraphicsUnit.Pixel);
@@ -1292,7 +1294,7 @@ namespace zenraTra
             else if (SeitenAnzVert > 1)
             {
                 SeitenNrHoriz = 0;
-                SeitenAnzHoriz = BGlobals.BasisBitmap.Width / (int)ppea.Graphics.VisibleClipBounds.Width + 1;
+                SeitenAnzHoriz = BGlobals.BasisBitmap.Width / (int)Seite.Width + 1;
                 --SeitenAnzVert;
                 ++SeitenNrVert;
             }
