@@ -353,8 +353,7 @@ public class BasisprojektTests
             Assert.Equal(Shortcut.CtrlP, Menue(b, 1, 1).Shortcut);
             Bediener.Antwort("DialogForm", d => Druckfeld<Button>(d, "accept_button").PerformClick());
             Menue(b, 1, 1).PerformClick();
-            Assert.Equal(4, Seiten(Ablage, Vorher));
-            Console.WriteLine("4 Seiten");                 // 1500 x 1200 Punkte auf A4: zwei mal zwei Seiten
+            Assert.Equal(4, Seiten(Ablage, Vorher));                 // 1500 x 1200 Punkte auf A4: zwei mal zwei Seiten
 
             Bediener.Antwort("DialogForm", d =>
             {
