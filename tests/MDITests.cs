@@ -52,6 +52,7 @@ public class MDITests
             Assert.True(m.MDIGlobals.TESTVERSION);
             Assert.Equal("&Programm", m.MDIGlobals.HauptMenue.MenuItems[0].Text);
             Assert.Equal(m.MDIGlobals.BasisTexte[0, 2], m.MDIGlobals.StBar.Panels[0].Text);
+            Assert.True(m.MDIGlobals.StBar.Visible && Formen(m, Formen_Menue.Statuszeile_Toggle).Checked);
             Assert.True(File.Exists(Path.Combine(Bediener.Ordner, "MDIProgramm_Exceptions.txt")));
             Programm(m, Programm_Menue.Alle_Formen_schliessen_und_beenden).PerformClick();
             Assert.Equal(100, new FileInfo(Path.Combine(Bediener.Ordner, "MDIInit_Daten.bin")).Length);

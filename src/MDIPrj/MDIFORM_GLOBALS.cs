@@ -54,6 +54,7 @@ namespace MDIPrj
         {
             MDIForm = MDI_Form ;
             User_Language = Help_Language = 1 ;
+            StBarAnzeige = true ;           // wie im Basisprojekt: ohne Startdatei mit Statuszeile
         }
     }
 }
