@@ -20,6 +20,15 @@ public class BasisprojektTests
         return b;
     }
 
+    // legt ein 1500 x 1200 Bild an und lädt es über Basis > Laden (Strg+L)
+    static void GrossesBildLaden(BASISPROJEKT b)
+    {
+        string Datei = Path.Combine(Bediener.Ordner, "gross.png");
+        using (Bitmap gross = new Bitmap(1500, 1200)) { using (Graphics g = Graphics.FromImage(gross)) g.Clear(Color.Red); gross.Save(Datei); }
+        Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
+        Menue(b, 1, 3).PerformClick();
+    }
+
     static MenuItem Menue(BASISPROJEKT b, int Haupt, int Punkt) { return b.BGlobals.BasisHauptMenue.MenuItems[Haupt].MenuItems[Punkt]; }
 
     static int Farbpunkte(Bitmap bmp)
@@ -165,11 +174,8 @@ public class BasisprojektTests
         {
             Bediener.Aufraeumen();
             BASISPROJEKT b = Starten();
-            string Datei = Path.Combine(Bediener.Ordner, "gross.png");
-            using (Bitmap gross = new Bitmap(1500, 1200)) { using (Graphics g = Graphics.FromImage(gross)) g.Clear(Color.Red); gross.Save(Datei); }
             Assert.Equal(Shortcut.CtrlL, Menue(b, 1, 3).Shortcut);
-            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
-            Menue(b, 1, 3).PerformClick();
+            GrossesBildLaden(b);
             Assert.True(b.BGlobals.Image_Anzeige);
             Assert.Equal(new Size(1500, 1200), b.BGlobals.BasisBitmap.Size);
             Assert.True(b.BGlobals.VSProps.Maximum > 0 && b.BGlobals.HSProps.Maximum > 0);
@@ -343,10 +349,7 @@ public class BasisprojektTests
         {
             Bediener.Aufraeumen();
             BASISPROJEKT b = Starten();
-            string Datei = Path.Combine(Bediener.Ordner, "gross.png");
-            using (Bitmap gross = new Bitmap(1500, 1200)) { using (Graphics g = Graphics.FromImage(gross)) g.Clear(Color.Blue); gross.Save(Datei); }
-            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Datei));
-            Menue(b, 1, 3).PerformClick();
+            GrossesBildLaden(b);
             string Ablage = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             int Vorher = Directory.Exists(Ablage) ? Directory.GetFiles(Ablage, "*.pdf").Length : 0;
 

@@ -63,16 +63,15 @@ namespace Microsoft.WindowsAPICodePack.Sensors
     public class PropertyKey
     {
         public Guid FormatId { get; private set; }
-        public int PropertyId { get; private set; }
-        public PropertyKey(Guid formatId, int propertyId) { FormatId = formatId; PropertyId = propertyId; }
+        public PropertyKey(Guid formatId) { FormatId = formatId; }
     }
 
     public static class SensorPropertyKeys
     {
         static readonly Guid Beschleunigung = new Guid("3f8a69a2-07c5-4e48-a965-cd797aab56d5");
-        public static readonly PropertyKey SensorDataTypeAccelerationXG = new PropertyKey(Beschleunigung, 2);
-        public static readonly PropertyKey SensorDataTypeAccelerationYG = new PropertyKey(Beschleunigung, 3);
-        public static readonly PropertyKey SensorDataTypeAccelerationZG = new PropertyKey(Beschleunigung, 4);
+        public static readonly PropertyKey SensorDataTypeAccelerationXG = new PropertyKey(Beschleunigung);
+        public static readonly PropertyKey SensorDataTypeAccelerationYG = new PropertyKey(Beschleunigung);
+        public static readonly PropertyKey SensorDataTypeAccelerationZG = new PropertyKey(Beschleunigung);
     }
 
     public class SensorReport
