@@ -74,6 +74,22 @@ public class MDITests
             Programm(m, Programm_Menue.Formular_Neu).PerformClick();
             Programm(m, Programm_Menue.Beispielprojekt_1).PerformClick();
             Assert.Equal(new[] { "1. Anwendung 1 (Testversion)", "1. Basisprogramm", "2. Anwendung 1 (Testversion)" }, Titel(m));
+
+            // die Hauptmenüs des aktiven Fensters stehen im MDI-Menü hinter den eigenen und zeigen ihre Statuszeilentexte
+            foreach (Form f in new[] { m.MdiChildren.First(x => x is ANWENDUNG1), m.MdiChildren.First(x => !(x is ANWENDUNG1)) })
+            {
+                f.Activate();
+                Bediener.Warten(100);
+                Menu.MenuItemCollection Leiste = f.MergedMenu.MenuItems;             // die Menüleiste, die das MDI-Fenster zeigt
+                int Eigene = BASIS_MENUE_TEXTE.HauptMenueTexte.GetLength(1);
+                Assert.Equal(Eigene + 3, Leiste.Count);
+                for (int i = 0; i < Eigene; i++)
+                {
+                    Leiste[3 + i].PerformSelect();
+                    Assert.Equal(BASIS_MENUE_TEXTE.HauptMenueTexte[0, i, 1], ((BASISPROJEKT)f).BGlobals.StBar.Panels[0].Text);
+                }
+            }
+            Assert.DoesNotContain("HauptMenueOnSelect", File.ReadAllText(Path.Combine(Bediener.Ordner, "MDIProgramm_Exceptions.txt")));
             m.MdiChildren.First(f => f.Text.StartsWith("1. Anwendung")).Close();
             Programm(m, Programm_Menue.Beispielprojekt_1).PerformClick();
             Programm(m, Programm_Menue.Formular_Neu).PerformClick();

@@ -900,7 +900,7 @@ namespace zenraTra
         {
             MenuItem mi = (MenuItem)obj;
             StatusBarPanel StBarPan = BGlobals.StBar.Panels[0];
-            StBarPan.Text = BMT.HauptMenueTexte[BGlobals.User_Language - 1, mi.Index, 1];					// Texte bei Menüauswahl anzeigen
+            StBarPan.Text = BMT.HauptMenueTexte[BGlobals.User_Language - 1, mi.Index - mi.Parent.MenuItems.Count + BMT.HauptMenueTexte.GetLength(1), 1];	// Texte bei Menüauswahl anzeigen; im MDI-Menü stehen die eigenen Menüs zuletzt
         }
 
         // Methoden des Programm-Menüs
