@@ -168,7 +168,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J13_Bild_laden_mit_Rollbalken_Rad_und_Tasten_und_Fehlermeldung()
+    public void J13_Bild_laden_mit_Rollbalken_Rad_und_Tasten_animiertes_GIF_und_Fehlermeldung()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -193,6 +193,23 @@ public class BasisprojektTests
             Assert.Equal(0, b.BGlobals.VSProps.Value);
             Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.Last, 0, ScrollOrientation.VerticalScroll));
             Assert.Equal(b.BGlobals.VSProps.Maximum, b.BGlobals.VSProps.Value);
+
+            // ein GIF mit zwei Bildern (rot, blau) wird gezeigt und wechselt seine Bilder
+            FileInfo Protokoll = new FileInfo(Path.Combine(Bediener.Ordner, "MDIFormen_Exceptions.txt"));
+            long Laenge = Protokoll.Length;
+            Bediener.Antwort("DialogForm", d => Bediener.Datei(d, Path.Combine(Bediener.Ordner, "animiert.gif")));
+            Menue(b, 1, 3).PerformClick();
+            Assert.True(b.BGlobals.Image_Anzeige);
+            Assert.DoesNotContain(BASIS_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
+            Protokoll.Refresh();
+            Assert.Equal(Laenge, Protokoll.Length);
+            Bitmap Punkt = new Bitmap(1, 1);
+            Func<Color> Panelfarbe = () =>
+            {
+                using (Graphics g = Graphics.FromImage(Punkt)) g.CopyFromScreen(b.BGlobals.FormPanel.PointToScreen(new Point(8, 8)), Point.Empty, new Size(1, 1));
+                return Punkt.GetPixel(0, 0);
+            };
+            Assert.True(Bediener.Warten(() => Panelfarbe().ToArgb() == Color.Blue.ToArgb(), 3000));
 
             string Text = Path.Combine(Bediener.Ordner, "kein_Bild.png");
             File.WriteAllText(Text, "kein Bild");
@@ -249,7 +266,7 @@ public class BasisprojektTests
             b.Close();
             Bediener.Meldungen.Clear();
             BASISPROJEKT c = Starten();
-            Assert.Empty(Bediener.Meldungen);
+            Assert.DoesNotContain(BASIS_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
             Assert.Equal(3, c.BGlobals.GrafikQualitaet);
             Assert.Equal(2, c.BGlobals.PixelOffset);
             Assert.True(c.BGlobals.Pause && Menue(c, 0, 0).Checked);

@@ -1150,9 +1150,9 @@ namespace zenraTra
                         Image image = Image.FromFile(MPicDlg.FileName);
                         BGlobals.BasisBitmap = new Bitmap(image);
                         image.Dispose();
+                        BGlobals.BitmapGrafik = Graphics.FromImage(BGlobals.BasisBitmap);
                     }
 
-                    BGlobals.BitmapGrafik = Graphics.FromImage(BGlobals.BasisBitmap);
                     BGlobals.Image_Anzeige = true;
                     BasisProcs.Rollbalkenverw();
                     Refresh();
