@@ -360,7 +360,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J14_Drucken_teilt_das_Bild_auf_Seiten_Seitenbereich_und_Abbrechen_zur_Vorschau()
+    public void J14_Drucken_teilt_das_Bild_auf_Seiten_Seitenbereich_Abbrechen_zur_Vorschau_danach_neues_Bild()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -392,6 +392,12 @@ public class BasisprojektTests
             Menue(b, 1, 1).PerformClick();
             Assert.True(Vorschau);
             Assert.Equal(0, b.BGlobals.catch_Ausnahmen);
+
+            GrossesBildLaden(b);                                         // nach dem Drucken wird das Bild ersetzt
+            Assert.True(b.BGlobals.Image_Anzeige && b.BGlobals.BasisBitmap.Size == new Size(1500, 1200));
+
+            GrossesBildLaden(b);                                         // nach dem Drucken wird das Bild ersetzt
+            Assert.True(b.BGlobals.Image_Anzeige && b.BGlobals.BasisBitmap.Size == new Size(1500, 1200));
         });
     }
 }

@@ -674,16 +674,16 @@ namespace zenraTra
                 return;
             }
 
-            if (BGlobals.BasisBitmap != null)
-            {
-                BGlobals.BasisBitmap.Dispose();
-                BGlobals.BasisBitmap = null;
-            }
-
             if (BGlobals.BitmapGrafik != null)
             {
                 BGlobals.BitmapGrafik.Dispose();
                 BGlobals.BitmapGrafik = null;
+            }
+
+            if (BGlobals.BasisBitmap != null)
+            {
+                BGlobals.BasisBitmap.Dispose();
+                BGlobals.BasisBitmap = null;
             }
 
             try
@@ -702,15 +702,15 @@ namespace zenraTra
             catch
             {
                 MessageBox.Show(BT.MessageBoxTexte[BGlobals.User_Language - 1, 0], Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                if (BGlobals.BasisBitmap != null)
-                {
-                    BGlobals.BasisBitmap.Dispose();
-                    BGlobals.BasisBitmap = null;
-                }
                 if (BGlobals.BitmapGrafik != null)
                 {
                     BGlobals.BitmapGrafik.Dispose();
                     BGlobals.BitmapGrafik = null;
+                }
+                if (BGlobals.BasisBitmap != null)
+                {
+                    BGlobals.BasisBitmap.Dispose();
+                    BGlobals.BasisBitmap = null;
                 }
             }
             finally
@@ -859,10 +859,10 @@ namespace zenraTra
                     BGlobals.GDIPlus.Dispose();
                     BGlobals.GDIPlus = null;
                     if (ImageAnimator.CanAnimate(BGlobals.BasisBitmap) && ehAnimBitmap != null) ImageAnimator.StopAnimate(BGlobals.BasisBitmap, ehAnimBitmap);
-                    BGlobals.BasisBitmap.Dispose();
-                    BGlobals.BasisBitmap = null;
                     BGlobals.BitmapGrafik.Dispose();
                     BGlobals.BitmapGrafik = null;
+                    BGlobals.BasisBitmap.Dispose();
+                    BGlobals.BasisBitmap = null;
                     BGlobals.FormPanel.Dispose();
                     BGlobals.FormPanel = null;
                     BGlobals.StBar.Dispose();
@@ -1119,17 +1119,17 @@ namespace zenraTra
             {
                 DialogFileName = MPicDlg.FileName;              // zuletzt verwendeten Dateinamen merken
 
+                if (BGlobals.BitmapGrafik != null)
+                {
+                    BGlobals.BitmapGrafik.Dispose();
+                    BGlobals.BitmapGrafik = null;
+                }
+
                 if (BGlobals.BasisBitmap != null)
                 {
                     if (ImageAnimator.CanAnimate(BGlobals.BasisBitmap) && ehAnimBitmap != null) ImageAnimator.StopAnimate(BGlobals.BasisBitmap, ehAnimBitmap);
                     BGlobals.BasisBitmap.Dispose();
                     BGlobals.BasisBitmap = null;
-                }
-
-                if (BGlobals.BitmapGrafik != null)
-                {
-                    BGlobals.BitmapGrafik.Dispose();
-                    BGlobals.BitmapGrafik = null;
                 }
 
                 try
@@ -1162,16 +1162,16 @@ namespace zenraTra
                 {
                     Ausnahmeprotokollierung(exc, true);
                     MessageBox.Show(BT.MessageBoxTexte[BGlobals.User_Language - 1, 0], Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    if (BGlobals.BitmapGrafik != null)
+                    {
+                        BGlobals.BitmapGrafik.Dispose();
+                        BGlobals.BitmapGrafik = null;
+                    }
                     if (BGlobals.BasisBitmap != null)
                     {
                         if (ImageAnimator.CanAnimate(BGlobals.BasisBitmap) && ehAnimBitmap != null) ImageAnimator.StopAnimate(BGlobals.BasisBitmap, ehAnimBitmap);            // falls Handler vorhanden, animierte Grafikanzeige abstellen
                         BGlobals.BasisBitmap.Dispose();
                         BGlobals.BasisBitmap = null;
-                    }
-                    if (BGlobals.BitmapGrafik != null)
-                    {
-                        BGlobals.BitmapGrafik.Dispose();
-                        BGlobals.BitmapGrafik = null;
                     }
                     BGlobals.Image_Anzeige = false;
                     PanelOnResize(BGlobals.FormPanel, EventArgs.Empty);
