@@ -266,7 +266,7 @@ public class BasisprojektTests
             b.Close();
             Bediener.Meldungen.Clear();
             BASISPROJEKT c = Starten();
-            Assert.DoesNotContain(BASIS_TEXTE.MessageBoxTexte[0, 0], Bediener.Meldungen);
+            Assert.Empty(Bediener.Meldungen);
             Assert.Equal(3, c.BGlobals.GrafikQualitaet);
             Assert.Equal(2, c.BGlobals.PixelOffset);
             Assert.True(c.BGlobals.Pause && Menue(c, 0, 0).Checked);
@@ -392,9 +392,6 @@ public class BasisprojektTests
             Menue(b, 1, 1).PerformClick();
             Assert.True(Vorschau);
             Assert.Equal(0, b.BGlobals.catch_Ausnahmen);
-
-            GrossesBildLaden(b);                                         // nach dem Drucken wird das Bild ersetzt
-            Assert.True(b.BGlobals.Image_Anzeige && b.BGlobals.BasisBitmap.Size == new Size(1500, 1200));
 
             GrossesBildLaden(b);                                         // nach dem Drucken wird das Bild ersetzt
             Assert.True(b.BGlobals.Image_Anzeige && b.BGlobals.BasisBitmap.Size == new Size(1500, 1200));
