@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -60,6 +61,17 @@ public class BasisprojektTests
             Assert.Equal(100, new FileInfo(Path.Combine(Bediener.Ordner, "Init_Daten", "Init_Daten.bin")).Length);
             Assert.DoesNotContain(Bediener.Meldungen, m => m.Contains(BASIS_TEXTE.MessageBoxTexte[0, 5]));
         });
+
+        // ohne Bildschirm scheitert schon das Fenster: die eigentliche Ausnahme bleibt sichtbar
+        ProcessStartInfo OhneBildschirm = new ProcessStartInfo("mono", "zenraTra.exe") { WorkingDirectory = Bediener.Ordner, UseShellExecute = false, RedirectStandardError = true };
+        OhneBildschirm.EnvironmentVariables.Remove("DISPLAY");
+        using (Process p = Process.Start(OhneBildschirm))
+        {
+            string Fehler = p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.Contains("Could not open display", Fehler);
+            Assert.DoesNotContain("NullReferenceException", Fehler);
+        }
     }
 
     [Fact]

@@ -30,6 +30,7 @@ namespace Anw1
 			}
 			catch(Exception ex)
 			{
+				if (Appl1 == null) throw;	// Fenster nicht erzeugt: Ausnahme unverdeckt weitergeben
 				Appl1.Ausnahmeprotokollierung(ex,true);
 			}
 		}
@@ -42,7 +43,7 @@ namespace Anw1
 			UnhandledExceptionEventArgs uexcea)
 		{
 			Exception ex = uexcea.ExceptionObject as Exception;
-			Appl1.Ausnahmeprotokollierung(ex, true);
+			if (Appl1 != null) Appl1.Ausnahmeprotokollierung(ex, true);
 		}
 
 		/*

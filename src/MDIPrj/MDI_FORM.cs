@@ -624,6 +624,8 @@ namespace MDIPrj
       }
       catch (System.Exception exc)
       {
+        // Without the form there is nothing to log to, so the exception goes on unhidden.
+        if (MDIForm == null) throw;
         MDIForm.Ausnahmeprotokollierung(exc, true);
       }
     }
@@ -633,7 +635,7 @@ namespace MDIPrj
       // ExceptionObject need not be an Exception; the as cast then gives null, which the logging
       // method ignores.
       Exception ex = uexcea.ExceptionObject as Exception;
-      MDIForm.Ausnahmeprotokollierung(ex, true);
+      if (MDIForm != null) MDIForm.Ausnahmeprotokollierung(ex, true);
     }
     
     private static void Application_ThreadException(object sender, ThreadExceptionEventArgs thexcea)

@@ -37,6 +37,7 @@ namespace zenraTra
 			}
 			catch(Exception e)
 			{
+				if (BPrj == null) throw;		// Hauptform nicht erzeugt: Ausnahme unverdeckt weitergeben
 				BPrj.Ausnahmeprotokollierung(e, true);
 			}
 		} // Main
@@ -44,7 +45,7 @@ namespace zenraTra
 		static private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs uexcea)
 		{
 			Exception e = uexcea.ExceptionObject as Exception; // as cast Null Operator
-			BPrj.Ausnahmeprotokollierung(e, true);
+			if (BPrj != null) BPrj.Ausnahmeprotokollierung(e, true);
 		} // CurrentDomain_UnhandledException
 
 		static private void Application_ThreadException(object sender,
