@@ -55,11 +55,15 @@ public class MDITests
             Assert.True(m.MDIGlobals.StBar.Visible && Formen(m, Formen_Menue.Statuszeile_Toggle).Checked);
             Assert.True(File.Exists(Path.Combine(Bediener.Ordner, "MDIProgramm_Exceptions.txt")));
             Programm(m, Programm_Menue.Alle_Formen_schliessen_und_beenden).PerformClick();
-            Assert.Equal(100, new FileInfo(Path.Combine(Bediener.Ordner, "MDIInit_Daten.bin")).Length);
+            string Startdatei = Path.Combine(Bediener.Ordner, "MDIInit_Daten.bin");
+            Assert.Equal(100, new FileInfo(Startdatei).Length);
 
+            File.WriteAllBytes(Startdatei, File.ReadAllBytes(Startdatei).Take(13).ToArray());      // zu kurz: Lesefehler
             MDI_FORM n = Starten(EulaZustimmen: false);                                     // EULA abgelehnt
             Assert.Null(Info);
             Assert.Equal(n.MDIGlobals.BasisTexte[0, 4], n.Text);
+            Programm(n, Programm_Menue.Alle_Formen_schliessen_und_beenden).PerformClick();   // die Datei ist wieder frei
+            Assert.Equal(100, new FileInfo(Startdatei).Length);
         });
     }
 

@@ -181,6 +181,13 @@ namespace MDIPrj
         else if (Aktion == 2)
           MessageBox.Show(MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 3], this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
+      finally
+      {
+        // Also after a failed read or write, so the file is not left open and the save on close
+        // can create it again.
+        if (Init_FileStream != null)
+          Init_FileStream.Close();
+      }
       // The result is the full path built from StartupPath; no caller in this class uses it.
       return Initfile;
     }
