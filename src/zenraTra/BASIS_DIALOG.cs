@@ -64,6 +64,7 @@ namespace zenraTra
 		// geschützte und private Methoden
 		protected override void OnLoad( EventArgs ea )
 		{	// geschützte Methode - öffnet den Dialog
+			base.OnLoad( ea );
 			int Sprachindex = BGlobals.User_Language - 1;
 			int Hilfesprachindex = BGlobals.Help_Language - 1;
 			if ( Hilfesprachindex > 5 )
