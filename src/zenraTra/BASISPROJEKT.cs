@@ -49,6 +49,7 @@ namespace zenraTra
         private bool InitZeit = true;
         private int SynchroStarts;
         private bool SynchroStatus = true;
+        private readonly object SynchroSperre = new object();   // Anfrage und Zähler ändern sich gemeinsam (Aufrufe aus mehreren Threads)
 
         // Hilfsprogramme
         public Accelerometer3D BSSensor;        // Bewegungssensor
@@ -127,8 +128,11 @@ namespace zenraTra
 
         public void ThreadSynchroStart()                    // Synchronisation einleiten
         {
-            ThreadSynchro = true;
-            SynchroStarts++;                                // mehrere, gleichzeitige Synchronisationsanfragen möglich
+            lock (SynchroSperre)
+            {
+                ThreadSynchro = true;
+                SynchroStarts++;                            // mehrere, gleichzeitige Synchronisationsanfragen möglich
+            }
             if (Arbeitsthread == null) return;              // Ereignisse vor Start des Arbeitsthreads
 
             try
@@ -160,10 +164,13 @@ namespace zenraTra
 
         public void ThreadSynchroEnde()                 // Synchronisation wird beendet, wenn Anzahl Start-Aufrufe = Anzahl Ende-Aufrufe
         {
-            if (--SynchroStarts <= 0)
+            lock (SynchroSperre)
             {
-                ThreadSynchro = false;
-                SynchroStarts = 0;
+                if (--SynchroStarts <= 0)
+                {
+                    ThreadSynchro = false;
+                    SynchroStarts = 0;
+                }
             }
         }
 
