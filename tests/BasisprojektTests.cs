@@ -194,7 +194,7 @@ public class BasisprojektTests
 
             Bediener.Ereignis(b.BGlobals.FormPanel, "OnScroll", new ScrollEventArgs(ScrollEventType.SmallIncrement, 0, ScrollOrientation.VerticalScroll));
             Assert.Equal(1, b.BGlobals.VSProps.Value);
-            Bediener.Ereignis(b, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 120));
+            Bediener.Ereignis(b, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120));      // Rad zurück rollt nach unten
             Assert.Equal(121, b.BGlobals.VSProps.Value);
 
             // Rollbalken bleiben in ihren Grenzen

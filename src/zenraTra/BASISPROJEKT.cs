@@ -764,8 +764,8 @@ namespace zenraTra
             int iValueVc = BGlobals.VSProps.Value, iValueVc_old = iValueVc;
             int iValueHz = BGlobals.HSProps.Value, iValueHz_old = iValueHz;
 
-            if (mea.Y <= BGlobals.GDIPlusClientSize.Height / 2) iValueVc = iValueVc + mea.Delta;
-            else iValueHz = iValueHz + mea.Delta;
+            if (mea.Y <= BGlobals.GDIPlusClientSize.Height / 2) iValueVc = iValueVc - mea.Delta;    // Rad vorwärts (Delta > 0) rollt nach oben bzw. links
+            else iValueHz = iValueHz - mea.Delta;
 
             if (iValueVc < BGlobals.VSProps.Minimum) iValueVc = BGlobals.VSProps.Minimum;
             if (iValueVc > BGlobals.VSProps.Maximum) iValueVc = BGlobals.VSProps.Maximum;
