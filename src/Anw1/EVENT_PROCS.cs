@@ -210,11 +210,10 @@ namespace Anw1 {
                 System.Drawing.Point Raumtiefe,
                 ref int HatchStyle)
         {
-            // This call is passed to BPrj's thread only in mode 3 with a colour change requested
-            // from a thread other than BPrj's own; every other combination draws on the calling
-            // thread.
+            // This call is passed to BPrj's thread only in mode 3 from a thread other than BPrj's
+            // own, since mode 3 sets BPrj's transparency key; every other combination draws on the
+            // calling thread.
             if (Raumgrafik == 3 &&
-                Farbwechsel &&
                 BPrj.InvokeRequired)
             {
                 // The delegate has the same signature as Hintergrund, so the marshalled call
