@@ -655,7 +655,7 @@ namespace zenraTra
 
         protected virtual void PanelOnResize(object obj, EventArgs ea)						// virtuelle Methode
         {
-            ThreadSynchroStart();                                                           // im Kindthread Xze wird das Panel.Paint_Event ausgelöst
+            ThreadSynchroStart();                                                           // im Kindthread wird das Panel.Paint_Event ausgelöst
 
             if (BGlobals.GDIPlus != null)
             {
@@ -1018,12 +1018,11 @@ namespace zenraTra
                     pUeberDialog.Owner = this;
                     pUeberDialog.Text = this.Text;
                     Assembly ass = Assembly.GetExecutingAssembly();
-                    int palimpest = IntPtr.Size * 8;
                     pUeberDialog.Ueber_TextBox.Text = BT.BasisTexte[BGlobals.User_Language - 1, 1] + Environment.NewLine + Environment.NewLine +
                         ass.GetName().ToString() + Environment.NewLine + Environment.NewLine +
                         "CLR " + Environment.Version.ToString() + Environment.NewLine +
                         Environment.OSVersion.ToString() + Environment.NewLine +
-                        ".Net-Platform: " + palimpest + " Bit" + Environment.NewLine;
+                        ".Net-Platform: " + IntPtr.Size * 8 + " Bit" + Environment.NewLine;
                     pUeberDialog.ShowDialog();
                     pUeberDialog.Dispose(); break;
             }

@@ -16,7 +16,7 @@ namespace zenraTra
         }
 
         #region "Form Procs"
-        #region "Form Metroller"
+        #region "Form Rollbalken"
         private delegate void RollbalkenverwDelegate();
         public void Rollbalkenverw()
         {

@@ -48,7 +48,7 @@ namespace zenraTra {
         /// <summary>Streamwriter beim Schreiben von Jobdaten</summary>
         public StreamWriter SWriter;
 
-        /// <summary>Soll der Symbolic-Ordner erst erstellt werden ? Männchenfigur = Systemsymbol - 2D-Figuren</summary>
+        /// <summary>Ist das Fenster auf Symbolgröße (minimiert) ?</summary>
         public bool SymbolSize;
 
         /// <summary>Falls die Ausnahmebehandlung wirksam werden soll</summary>
