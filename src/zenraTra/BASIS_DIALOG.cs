@@ -935,11 +935,11 @@ namespace zenraTra
 		
 		private void HilfeButton_Click( Object sender, EventArgs e )
 		{	// öffnet die Hilfedatei ganz gezielt
-			int tmpindmHauptmenue = tabControl1.SelectedIndex;
+			int Seitenindex = tabControl1.SelectedIndex;
 			switch ( BGlobals.Help_Language )
 			{	// Hilfetextsprache prüfen: deutsche Texte
 				case 1:
-					switch ( tmpindmHauptmenue )
+					switch ( Seitenindex )
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
                      Help.ShowHelp( this, "Basis3_0_Deutsch.chm", "html/Dialogseite1.htm" );
@@ -950,11 +950,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_Deutsch.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 2:
 					// Hilfetextsprache prüfen: englische Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
                      Help.ShowHelp( this, "Basis3_0_English.chm", "html/Dialogseite1.htm" );
@@ -965,11 +965,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_English.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 3:
 					// Hilfetextsprache prüfen: spanische Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
                      Help.ShowHelp( this, "Basis3_0_Spanish.chm", "html/Dialogseite1.htm" );
@@ -980,11 +980,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_Spanish.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 4:
 					// Hilfetextsprache prüfen: portugiesische Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
                      Help.ShowHelp( this, "Basis3_0_Portuguese.chm", "html/Dialogseite1.htm" );
@@ -995,11 +995,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_Portuguese.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 5:
 					// Hilfetextsprache prüfen: italienische Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
                      Help.ShowHelp( this, "Basis3_0_Italian.chm", "html/Dialogseite1.htm" );
@@ -1010,11 +1010,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_Italian.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 6:
 					// Hilfetextsprache prüfen: französische Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
 							Help.ShowHelp( this, "Basis3_0_French.chm", "html/Dialogseite1.htm" );
@@ -1025,11 +1025,11 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_French.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 				case 7:	
 					//'Hilfetextsprache prüfen: alle anderen Texte
-					switch ( tmpindmHauptmenue ) 
+					switch ( Seitenindex ) 
 					{	// angeklicktes Seitenregister des Tabcontrols prüfen
 						case 0:	//'Seite 1
 							Help.ShowHelp( this, "Basis3_0_other.chm", "html/Dialogseite1.htm" );
@@ -1040,7 +1040,7 @@ namespace zenraTra
 						case 2:	//'Seite 3
                      Help.ShowHelp( this, "Basis3_0_other.chm", "html/Dialogseite3.htm" );
 							break;
-					}	// switch ( tmpindmHauptmenue )
+					}	// switch ( Seitenindex )
 					break;
 			}	// switch ( BGlobals.Help_Language )
 		}	// private void HilfeButton_Click( Object sender, EventArgs e )
