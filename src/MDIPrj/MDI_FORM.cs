@@ -386,7 +386,7 @@ namespace MDIPrj
       {
         // The initial 1 values are overwritten straight away with the current languages.
         int     Language_Benutzer = 1, Language_Hilfe = 1;
-        string  Doppelpunkt;
+        string  Pfad;
         StringBuilder strBuilder = new StringBuilder(256);
         // Builds the relative form: with StartupPath "C:\App" and the file
         // "C:\App\Konfigurationen\MDIInit_Daten.bin" the builder holds
@@ -415,9 +415,9 @@ namespace MDIPrj
         // whose name starts with the base name of Anw1_Init_Dateiname and ends in ".bin", numbered
         // or not.
         strBuilder.Insert(0, Application.StartupPath + MDIGlobals.Anw1_Init_Dateiname);
-        Doppelpunkt = Path.GetDirectoryName(strBuilder.ToString());
+        Pfad = Path.GetDirectoryName(strBuilder.ToString());
         string MainKonfig = Path.GetFileNameWithoutExtension(strBuilder.ToString());
-        DirectoryInfo directory = new DirectoryInfo(Doppelpunkt);
+        DirectoryInfo directory = new DirectoryInfo(Pfad);
         foreach (FileInfo Datei in directory.GetFiles(MainKonfig + "*.bin"))
         { File.Delete(Datei.FullName);
         }
@@ -427,10 +427,10 @@ namespace MDIPrj
         strBuilder.Insert(0, Konfig_FileName);
         // Appending a file name and taking GetDirectoryName again just yields the chosen
         // configuration's folder, whose ANWENDUNG1 files become the source set.
-        Doppelpunkt = Path.GetDirectoryName(strBuilder.ToString()) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
-        Doppelpunkt = Path.GetDirectoryName(Doppelpunkt.ToString());
+        Pfad = Path.GetDirectoryName(strBuilder.ToString()) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
+        Pfad = Path.GetDirectoryName(Pfad);
         MainKonfig = Path.GetFileNameWithoutExtension(MDIGlobals.Anw1_Init_Dateiname);
-        directory = new DirectoryInfo(Doppelpunkt);
+        directory = new DirectoryInfo(Pfad);
 
         // The i-th file found becomes the i-th working file regardless of the number in its own
         // name.
@@ -466,14 +466,14 @@ namespace MDIPrj
     {
       try
       {
-        string Doppelpunkt;
+        string Pfad;
         StringBuilder strBuilder = new StringBuilder(256);
 
         // Vorhandene Dateien MDIAnwKonfigurationx x-1..10 löschen
-        Doppelpunkt = Path.GetDirectoryName(Konfig_FileName) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
-        Doppelpunkt = Path.GetDirectoryName(Doppelpunkt.ToString());
+        Pfad = Path.GetDirectoryName(Konfig_FileName) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
+        Pfad = Path.GetDirectoryName(Pfad);
         string MainKonfig = Path.GetFileNameWithoutExtension(MDIGlobals.Anw1_Init_Dateiname);
-        DirectoryInfo directory = new DirectoryInfo(Doppelpunkt);
+        DirectoryInfo directory = new DirectoryInfo(Pfad);
         foreach (FileInfo Datei in directory.GetFiles(MainKonfig + "*.bin"))
         { File.Delete(Datei.FullName);
         }
@@ -491,13 +491,13 @@ namespace MDIPrj
 
         // Every ANWENDUNG1 child gets the same relative ANWENDUNG1 path in the target folder;
         // BASISPROJEKT children are not saved.
-        Doppelpunkt = Path.GetDirectoryName(strBuilder.ToString()) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
+        Pfad = Path.GetDirectoryName(strBuilder.ToString()) + "\\" +Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
         foreach (Form prj in MdiChildren)
         {
           BASISPROJEKT Prj = (BASISPROJEKT) prj;
 
           if ( Prj as Anw1.ANWENDUNG1 != null )
-          { Prj.Programm_Init(Aktion: 2, Filename: Doppelpunkt);
+          { Prj.Programm_Init(Aktion: 2, Filename: Pfad);
           }
         }
       }
@@ -516,7 +516,7 @@ namespace MDIPrj
       try
       {
         int     Language_Benutzer = 1, Language_Hilfe = 1;
-        string  Doppelpunkt;
+        string  Pfad;
         StringBuilder strBuilder = new StringBuilder(256);
 
         // Restore works on the program directory itself; the start file is read only when it
@@ -538,9 +538,9 @@ namespace MDIPrj
         // Nothing is copied here: the ANWENDUNG1 working files already below the program directory
         // are only counted.
         strBuilder.Insert(0, Application.StartupPath + MDIGlobals.Anw1_Init_Dateiname);
-        Doppelpunkt = Path.GetDirectoryName(strBuilder.ToString());
+        Pfad = Path.GetDirectoryName(strBuilder.ToString());
         string MainKonfig = Path.GetFileNameWithoutExtension(strBuilder.ToString());
-        DirectoryInfo directory = new DirectoryInfo(Doppelpunkt);
+        DirectoryInfo directory = new DirectoryInfo(Pfad);
 
         FileInfo[] KonfigDateien = directory.GetFiles(MainKonfig + "*.bin");
 
