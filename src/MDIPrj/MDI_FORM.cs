@@ -77,7 +77,7 @@ namespace MDIPrj
       // Serves only as padding: it is written repeatedly to fill the file and is the target of the
       // padding reads, and its value is never used.
       bool BoolDummy = true;
-      FileStream Init_FileStream = (FileStream) null;
+      FileStream Init_FileStream = null;
       // Filename is appended straight to StartupPath, so callers pass it with a leading backslash,
       // either the plain start file name or a relative path such as
       // "\Konfigurationen\MDIInit_Daten.bin" made by cutting StartupPath off a full path.
@@ -144,7 +144,7 @@ namespace MDIPrj
         // language, bool status bar, int arrangement index.
         if (Aktion == 1)
         {
-          BinaryReader binReader = new BinaryReader((Stream) Init_FileStream);
+          BinaryReader binReader = new BinaryReader(Init_FileStream);
           MDIGlobals.User_Language      = binReader.ReadInt32();
           MDIGlobals.Help_Language      = binReader.ReadInt32();
           MDIGlobals.StBarAnzeige       = binReader.ReadBoolean();
@@ -160,7 +160,7 @@ namespace MDIPrj
         }
         else if (Aktion == 2)
         {
-          BinaryWriter binWriter = new BinaryWriter((Stream) Init_FileStream);
+          BinaryWriter binWriter = new BinaryWriter(Init_FileStream);
           binWriter.Write(MDIGlobals.User_Language);
           binWriter.Write(MDIGlobals.Help_Language);
           binWriter.Write(MDIGlobals.StBarAnzeige);
@@ -712,7 +712,7 @@ namespace MDIPrj
               Infodialog.Owner = this;
               Infodialog.Text = this.Text;
               Infodialog.Info_TextBox.Text = MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 4];
-              Infodialog.Owner = (Form) this;
+              Infodialog.Owner = this;
               Infodialog.ShowDialog();
               Infodialog.Dispose();
             }
@@ -946,7 +946,7 @@ namespace MDIPrj
         { Anw1.ANWENDUNG1 Prj = (Anw1.ANWENDUNG1 ) this.ActiveMdiChild;
           MDIGlobals.Anw1_Dialog.BGlobals      = Prj.BGlobals;
           MDIGlobals.Anw1_Dialog.AGlobals      = Prj.AGlobals;
-          MDIGlobals.Anw1_Dialog.Owner         = (Form) Prj;
+          MDIGlobals.Anw1_Dialog.Owner         = Prj;
           // Children with an empty title do not reload the dialog.
           if (Prj.Text != "")
             MDIGlobals.Anw1_Dialog.LoadHandler(null, EventArgs.Empty);  // im Dialog dummy-Text anspringende
@@ -1372,7 +1372,7 @@ namespace MDIPrj
             About_Box.Dispose();
           }
           finally
-          { if (font12 != (Font) null)
+          { if (font12 != null)
               font12.Dispose();
           }
           break;
