@@ -35,7 +35,7 @@ namespace MDIPrj
               StBarAnzeige_Privat = value;
               if ( HauptMenue != null )
                    {
-                    HauptMenue.MenuItems [ 1 ].MenuItems [ 4 ].Checked = value;
+                    HauptMenue.MenuItems [ (int) Haupt_Menue.Formen ].MenuItems [ (int) Formen_Menue.Statuszeile_Toggle ].Checked = value;
                    }
              }
         }

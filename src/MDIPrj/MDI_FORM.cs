@@ -365,7 +365,7 @@ namespace MDIPrj
         // Formen_Anordnung is the index of the Formen item last used to arrange windows; clicking
         // it runs FormenMenueOnClick so the reopened children get the stored layout. An index
         // outside that menu throws, is logged below, and the method returns false.
-        MDIGlobals.HauptMenue.MenuItems[1].MenuItems[MDIGlobals.Formen_Anordnung].PerformClick();
+        MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Formen].MenuItems[MDIGlobals.Formen_Anordnung].PerformClick();
         return true;
       }
       catch (Exception exc)
@@ -1127,11 +1127,10 @@ namespace MDIPrj
   
     protected virtual void KonfigurationsMenueOnPopup(System.Object obj, System.EventArgs ea)
     { 
-      // Hides three configuration entries, addressing the submenu by the literal index 4 rather
-      // than Programm_Menue.Konfigurationen.
-      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[4].MenuItems[(int) Konfiguration.Wiederherstellen].Visible =
-      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[4].MenuItems[(int) Konfiguration.justered].Visible =
-      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[4].MenuItems[(int) Konfiguration.einer].Visible = false;
+      // Hides three configuration entries.
+      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[(int) Programm_Menue.Konfigurationen].MenuItems[(int) Konfiguration.Wiederherstellen].Visible =
+      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[(int) Programm_Menue.Konfigurationen].MenuItems[(int) Konfiguration.justered].Visible =
+      MDIGlobals.HauptMenue.MenuItems[(int) Haupt_Menue.Programm].MenuItems[(int) Programm_Menue.Konfigurationen].MenuItems[(int) Konfiguration.einer].Visible = false;
     }
 
     /// <summary>
