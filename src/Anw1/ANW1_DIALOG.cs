@@ -479,8 +479,7 @@ namespace Anw1
             {
                 foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    baspr = null;
-                    baspr = (zenraTra.BASISPROJEKT)(object)baseproject2;
+                    baspr = (zenraTra.BASISPROJEKT)baseproject2;
                     anw1 = baspr as ANWENDUNG1;
                     if (anw1 != null)
                     {
@@ -523,7 +522,7 @@ namespace Anw1
 
                 foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    bp = (zenraTra.BASISPROJEKT)(object)baseproject2;
+                    bp = (zenraTra.BASISPROJEKT)baseproject2;
                     anw1 = bp as ANWENDUNG1;
                     if (anw1 != null)
                     {
@@ -576,10 +575,10 @@ namespace Anw1
 
             foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
             {
-                zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)(object)baseproject2);
+                zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)baseproject2);
                 if (baspr is ANWENDUNG1)
                 {
-                    anw = (ANWENDUNG1)(object)baspr;
+                    anw = (ANWENDUNG1)baspr;
                     anw.AGlobals.Anw1DialogSeite = tabControl1.SelectedIndex;
                     anw.AGlobals.Anw1Dialog_Init = false;
                 }
@@ -604,10 +603,10 @@ namespace Anw1
 
                 foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)(object)baseproject2);
+                    zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)baseproject2);
                     if (baspr is ANWENDUNG1)
                     {
-                        anw = (ANWENDUNG1)(object)baspr;
+                        anw = (ANWENDUNG1)baspr;
                         if (anw.AGlobals.Anw1Dialog_Init)
                         {
                             anw.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[2].MenuItems[anw.AGlobals.Raumgrafik_Alt].PerformClick();

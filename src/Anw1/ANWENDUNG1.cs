@@ -273,7 +273,7 @@ namespace Anw1
 
 				StatusBarPanel sBP;
 				// Den ersten StatusBar-Panel besetzen.
-				sBP = (StatusBarPanel) BGlobals.StBar.Panels[0]; 
+				sBP = BGlobals.StBar.Panels[0]; 
 				// und ihm die passende Anwendung zuordnen.
 				sBP.Text = ANW1_TEXTE.ProjektTexte[User_Language-1, 2];
 
@@ -438,7 +438,7 @@ namespace Anw1
 		public override void MenuCompleteHandler(object obj, EventArgs ea)
 		{
 			// Die Texte in der Statusbar werden gelöscht 
-			StatusBarPanel sBP = (StatusBarPanel) BGlobals.StBar.Panels[0];
+			StatusBarPanel sBP = BGlobals.StBar.Panels[0];
 			sBP.Text = ANW1_TEXTE.ProjektTexte[BGlobals.User_Language-1, 2];
 		}
 
