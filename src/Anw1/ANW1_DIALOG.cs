@@ -336,8 +336,7 @@ namespace Anw1
             {
             if (this.InvokeRequired)
             {
-                LoadHandlerDelegate ld = new LoadHandlerDelegate(LoadHandler);
-                this.BeginInvoke(ld, new object[] { obj, ea });
+                this.BeginInvoke(new LoadHandlerDelegate(LoadHandler), new object[] { obj, ea });
             }
             else
             {
@@ -465,8 +464,8 @@ namespace Anw1
         {
             try
             {
-            var prcs = 0;
-            ANWENDUNG1 anwm = null;
+            var Anw1Anzahl = 0;
+            ANWENDUNG1 anwNeu = null;
             ANWENDUNG1 anw = this.Owner as ANWENDUNG1;
             ANWENDUNG1 anw1 = null;
             zenraTra.BASISPROJEKT baspr;
@@ -477,27 +476,27 @@ namespace Anw1
 
             if (ea.CloseReason == CloseReason.FormOwnerClosing)
             {
-                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
+                foreach (Form Projektfenster in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    baspr = (zenraTra.BASISPROJEKT)baseproject2;
+                    baspr = (zenraTra.BASISPROJEKT)Projektfenster;
                     anw1 = baspr as ANWENDUNG1;
                     if (anw1 != null)
                     {
-                        prcs++;
+                        Anw1Anzahl++;
                         anw1.A1Dialog = this;
                         // erstes ANW1-Projekt aus MDI-Kind-Fenster-Liste suchen:
                         if (anw1 != this.Owner)
                         {
-                            anwm = anw1;
+                            anwNeu = anw1;
                         }
                     }
                 }
                 // wenn ANW1-Projektfenster-Versuch, geschlossen, 
-                if (prcs > 1)
+                if (Anw1Anzahl > 1)
                 {
                     ea.Cancel = true;
                     // zu aktuellem ANW1-Projektfenster-Versuch wechseln,
-                    this.Owner = anwm;
+                    this.Owner = anwNeu;
                     this.Owner.Activate();
                     // und ANW1-Projekt-Fenster endgültig schließen.
                     anw.Close();
@@ -520,9 +519,9 @@ namespace Anw1
                     mdi2.MDIGlobals.Anw1_Dialog = null;
                 }
 
-                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
+                foreach (Form Projektfenster in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    bp = (zenraTra.BASISPROJEKT)baseproject2;
+                    bp = (zenraTra.BASISPROJEKT)Projektfenster;
                     anw1 = bp as ANWENDUNG1;
                     if (anw1 != null)
                     {
@@ -573,9 +572,9 @@ namespace Anw1
             try {
             ANWENDUNG1 anw;
 
-            foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
+            foreach (Form Projektfenster in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
             {
-                zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)baseproject2);
+                zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)Projektfenster);
                 if (baspr is ANWENDUNG1)
                 {
                     anw = (ANWENDUNG1)baspr;
@@ -601,9 +600,9 @@ namespace Anw1
             try {
                 ANWENDUNG1 anw;
 
-                foreach (Form baseproject2 in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
+                foreach (Form Projektfenster in (this.Owner.MdiParent != null ? this.Owner.MdiParent.MdiChildren : new Form[] { this.Owner }))
                 {
-                    zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)baseproject2);
+                    zenraTra.BASISPROJEKT baspr = ((zenraTra.BASISPROJEKT)Projektfenster);
                     if (baspr is ANWENDUNG1)
                     {
                         anw = (ANWENDUNG1)baspr;
@@ -688,8 +687,7 @@ namespace Anw1
             try {
             if (this.InvokeRequired)
             {
-                DialogDelegate rfpd = new DialogDelegate(Programm_Init);
-                this.BeginInvoke(rfpd, new object[] { Kontrollen_Init, Text_Init });
+                this.BeginInvoke(new DialogDelegate(Programm_Init), new object[] { Kontrollen_Init, Text_Init });
             }
             else
             {
@@ -760,8 +758,7 @@ namespace Anw1
             try {
             if (this.InvokeRequired)
             {
-                DialogDelegate rfpd = new DialogDelegate(Grafik_Init);
-                this.BeginInvoke(rfpd, new object[] { Kontrollen_Init, Text_Init });
+                this.BeginInvoke(new DialogDelegate(Grafik_Init), new object[] { Kontrollen_Init, Text_Init });
             }
             else
             {
@@ -979,8 +976,7 @@ namespace Anw1
             try {
             if (this.InvokeRequired)
             {
-                DialogDelegate rfpd = new DialogDelegate(Grafik2_Init);
-                this.BeginInvoke(rfpd, new object[] { Kontrollen_Init, Text_Init });
+                this.BeginInvoke(new DialogDelegate(Grafik2_Init), new object[] { Kontrollen_Init, Text_Init });
             }
             else
             {
