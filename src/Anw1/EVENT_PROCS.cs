@@ -22,7 +22,7 @@ namespace Anw1 {
         /// <summary>
         /// Grafikfaktor für die Raumbodengröße und die Farbverläufe
         /// </summary>
-        private const float GRAFIKFAKTOR = (float)0.6;
+        private const float GRAFIKFAKTOR = 0.6f;
 
         /// <summary>
         /// Copied from BGlobals in the constructor, so both refer to the same object; used for the
@@ -307,7 +307,7 @@ namespace Anw1 {
             // ' Raum zeichnen
             System.Drawing.Pen MeinStift = new System.Drawing.Pen(
                                                 System.Drawing.Color.Black,
-                                                (float)1);
+                                                1f);
 
             // The pen is disposed when the block ends. The lines are drawn after the fills, so the
             // floor edge and the four corner lines from the bitmap corners to the floor corners
@@ -437,7 +437,7 @@ namespace Anw1 {
             Diffuse_Reflexion(ref FarbWert2, Raumfaktor);
             // The outer edge uses a fixed factor of 0.5, giving 1.0575 at ambient light 100 and
             // barely darkening it, which makes the wall brighten toward the viewer.
-            Diffuse_Reflexion(ref FarbWert1, (float)0.5);
+            Diffuse_Reflexion(ref FarbWert1, 0.5f);
 
             // ' Linear-Gradient Brush anlegen
             // ' wenn PointNr 0 <> 1 (also Fläche von Null verschieden
@@ -503,7 +503,7 @@ namespace Anw1 {
             // Floor-edge end, darkened by the room factor.
             Diffuse_Reflexion(ref FarbWert2, Raumfaktor);
             // Outer-edge end, darkened by the fixed 0.5.
-            Diffuse_Reflexion(ref FarbWert1, (float)0.5);
+            Diffuse_Reflexion(ref FarbWert1, 0.5f);
 
             // ' Linear-Gradient Brush anlegen
             // ' wenn PointNr 0 <> 1 (also Fläche von Null verschieden
@@ -553,7 +553,7 @@ namespace Anw1 {
             // toward the floor edge.
             Diffuse_Reflexion(ref FarbWert2, Raumfaktor);
             // Outer right edge, fixed factor 0.5.
-            Diffuse_Reflexion(ref FarbWert1, (float)0.5);
+            Diffuse_Reflexion(ref FarbWert1, 0.5f);
 
             // ' Linear-Gradient Brush anlegen
             // ' wenn PointNr 0 <> 1 (also Fläche von Null verschieden
@@ -615,7 +615,7 @@ namespace Anw1 {
             // Floor-edge end.
             Diffuse_Reflexion(ref FarbWert2, Raumfaktor);
             // Outer-edge end.
-            Diffuse_Reflexion(ref FarbWert1, (float)0.5);
+            Diffuse_Reflexion(ref FarbWert1, 0.5f);
 
             // ' Linear-Gradient Brush anlegen
             // ' wenn PointNr 0 <> 1 (also Fläche von Null verschieden
@@ -859,7 +859,7 @@ namespace Anw1 {
             System.Drawing.Color ColorGrad2 = SurroundColor[0];
 
             // The outer edge uses the fixed factor 0.5.
-            Diffuse_Reflexion(ref ColorGrad2, (float)0.5);
+            Diffuse_Reflexion(ref ColorGrad2, 0.5f);
             // The floor edge is darkened by the room factor, so with a larger Raumfaktor the walls
             // darken toward the floor.
             Diffuse_Reflexion(ref ColorGrad1, Raumfaktor);
@@ -912,7 +912,7 @@ namespace Anw1 {
             ColorGrad1 = SurroundColor[2];
 
             // Outer edge, factor 0.5.
-            Diffuse_Reflexion(ref ColorGrad2, (float)0.5);
+            Diffuse_Reflexion(ref ColorGrad2, 0.5f);
             // Floor edge, room factor.
             Diffuse_Reflexion(ref ColorGrad1, Raumfaktor);
 
@@ -961,7 +961,7 @@ namespace Anw1 {
             ColorGrad2 = SurroundColor[0];
 
             // Outer edge, factor 0.5.
-            Diffuse_Reflexion(ref ColorGrad2, (float)0.5);
+            Diffuse_Reflexion(ref ColorGrad2, 0.5f);
             // Floor edge, room factor.
             Diffuse_Reflexion(ref ColorGrad1, Raumfaktor);
 
@@ -1010,7 +1010,7 @@ namespace Anw1 {
             ColorGrad1 = SurroundColor[3];
 
             // Outer edge, factor 0.5.
-            Diffuse_Reflexion(ref ColorGrad2, (float)0.5);
+            Diffuse_Reflexion(ref ColorGrad2, 0.5f);
             // Floor edge, room factor.
             Diffuse_Reflexion(ref ColorGrad1, Raumfaktor);
 
@@ -1056,7 +1056,7 @@ namespace Anw1 {
             sColor_Postions[0] = 0;
             // Blend positions must start at 0, end at 1, rise, and match the colour count of four.
             // The second colour sits at 40 % of the 120 px band.
-            sColor_Postions[1] = (float)0.4;
+            sColor_Postions[1] = 0.4f;
             // The third colour sits at 60 %, taken from GRAFIKFAKTOR, so changing that constant
             // also moves this stop.
             sColor_Postions[2] = GRAFIKFAKTOR;
@@ -1211,7 +1211,7 @@ namespace Anw1 {
                         sColor_Postions[0] = 0;
                         // The blend places the second colour at 30 % of the way from the boundary
                         // toward the centre point.
-                        sColor_Postions[1] = (float)0.3;
+                        sColor_Postions[1] = 0.3f;
                         // The third colour at 60 %, from GRAFIKFAKTOR.
                         sColor_Postions[2] = GRAFIKFAKTOR;
                         // The colours are fully blended at the centre.
@@ -1269,7 +1269,7 @@ namespace Anw1 {
                         PathGradBrush_Surround.SurroundColors = SurroundColor_Diffus;
 
                         // ' Unterteilung im Verbund der Einzelfarben mit Zentralfarbe
-                        PathGradBrush_Surround.SetBlendTriangularShape((float)0.4, GRAFIKFAKTOR);
+                        PathGradBrush_Surround.SetBlendTriangularShape(0.4f, GRAFIKFAKTOR);
 
                         // ' Freie Flächen mit Flächenbezug des Polygonzuges füllen
                         BGlobals.BitmapGrafik.FillPolygon(PathGradBrush_Surround, Plg_Points);
@@ -1318,7 +1318,7 @@ namespace Anw1 {
                         PathGradBrush_Surround.SurroundColors = SurroundColor_Diffus;
 
                         // ' Unterteilung im Verbund der Einzelfarben mit Zentralfarbe
-                        PathGradBrush_Surround.SetBlendTriangularShape((float)0.5, (float)0.5);
+                        PathGradBrush_Surround.SetBlendTriangularShape(0.5f, 0.5f);
 
                         // ' Freie Flächen mit Flächenbezug des Polygonzuges füllen
                         BGlobals.BitmapGrafik.FillPolygon(PathGradBrush_Surround, Plg_Points);
@@ -1366,7 +1366,7 @@ namespace Anw1 {
                         PathGradBrush_Surround.SurroundColors = SurroundColor_Diffus;
 
                         // ' Unterteilung im Verbund der Einzelfarben mit Zentralfarbe
-                        PathGradBrush_Surround.SetBlendTriangularShape((float)0.5, (float)0.5);
+                        PathGradBrush_Surround.SetBlendTriangularShape(0.5f, 0.5f);
 
                         // ' Freie Flächen mit Flächenbezug des Polygonzuges füllen
                         BGlobals.BitmapGrafik.FillPolygon(PathGradBrush_Surround, Plg_Points);
@@ -1415,7 +1415,7 @@ namespace Anw1 {
                     PathGradBrush_Surround.SurroundColors = SurroundColor_Diffus;
 
                     // ' Unterteilung im Verbund der Einzelfarben mit Zentralfarbe
-                    PathGradBrush_Surround.SetBlendTriangularShape((float)0.5, (float)0.5);
+                    PathGradBrush_Surround.SetBlendTriangularShape(0.5f, 0.5f);
 
                     // ' Freie Flächen mit Flächenbezug des Polygonzuges füllen
                     BGlobals.BitmapGrafik.FillPolygon(PathGradBrush_Surround, Plg_Points);
@@ -1463,19 +1463,19 @@ namespace Anw1 {
             {
                 // Zero ambient light forces d = 1000000, which makes the divisor about 3E+10, so
                 // every channel truncates to 0 and the colour becomes black.
-                Raumfaktor = (int)1E+06;
+                Raumfaktor = 1E+06f;
             }
 
             // ' Intensität des diffusen Lichtes
             float MyDiffuseIntensity;
 
             // ' Konstanten die für die abnehmende Lichtintensität im Raum erfordlich sind (0..1)
-            float K_C = (float)1; // @cosnt float CONSTANT_ATTENUTATION
+            float K_C = 1f; // @cosnt float CONSTANT_ATTENUTATION
             // The linear falloff weight per unit of d.
-            float K_L = (float)0.1; // @cosnt  float LINEAR_ATTENUTATION
+            float K_L = 0.1f; // @cosnt  float LINEAR_ATTENUTATION
             // The quadratic falloff weight, which dominates for large d. Example: d = 10 gives 1 +
             // 1 + 3 = 5, so a channel of 255 becomes 51.
-            float K_Q = (float)0.03; // @cosnt  float QUADRATIC_ATTENUTATION
+            float K_Q = 0.03f; // @cosnt  float QUADRATIC_ATTENUTATION
 
             // ' Abklingfaktor berechnen
             MyDiffuseIntensity = K_C + (K_L * Raumfaktor) + (K_Q * Raumfaktor * Raumfaktor);
