@@ -712,13 +712,13 @@ namespace Anw1 {
             Diffuse_Reflexion(ref FarbWert2, Raumfaktor);
 
             // ' Hatch-Brush anlegen
-            System.Drawing.Drawing2D.HatchBrush LinGradBrush = new System.Drawing.Drawing2D.HatchBrush(
+            System.Drawing.Drawing2D.HatchBrush MusterBrush = new System.Drawing.Drawing2D.HatchBrush(
                                                                     (System.Drawing.Drawing2D.HatchStyle)HatchStyle,
                                                                     FarbWert2,
                                                                     System.Drawing.Color.Empty);
 
             // ' Muster zeichnen
-            BGlobals.BitmapGrafik.FillPolygon(LinGradBrush, Plg_Points);
+            BGlobals.BitmapGrafik.FillPolygon(MusterBrush, Plg_Points);
 
             // ' Hintergrundwände oben und unten
             // ' obere und untere Linie
@@ -732,7 +732,7 @@ namespace Anw1 {
             Plg_Points[1].Y = RaumbodenRect.Top;
 
             // ' Muster zeichnen
-            BGlobals.BitmapGrafik.FillPolygon(LinGradBrush, Plg_Points);
+            BGlobals.BitmapGrafik.FillPolygon(MusterBrush, Plg_Points);
 
             // ' untere Linie
             // ' unten rechts
@@ -747,10 +747,10 @@ namespace Anw1 {
             Plg_Points[3].Y = BGlobals.GDIPlusClientSize.Height;
 
             // ' Muster zeichnen
-            BGlobals.BitmapGrafik.FillPolygon(LinGradBrush, Plg_Points);
+            BGlobals.BitmapGrafik.FillPolygon(MusterBrush, Plg_Points);
 
             // ' Brush rauslassen
-            LinGradBrush.Dispose();
+            MusterBrush.Dispose();
 
             // ' bei Musterwechsel wird neues Muster aufgerufen
             if (Musterwechsel)
@@ -1047,21 +1047,21 @@ namespace Anw1 {
 
             // ' die Farben gibt es nun schon das Array ist bereits mit Ihnen beladen worden SurroundColor
 
-            float[] sColor_Postions;
+            float[] sColor_Positions;
 
             // Platz für Farbwert + Position
-            sColor_Postions = new float[4];
+            sColor_Positions = new float[4];
 
             // Positionsvariablen vorbelegen
-            sColor_Postions[0] = 0;
+            sColor_Positions[0] = 0;
             // Blend positions must start at 0, end at 1, rise, and match the colour count of four.
             // The second colour sits at 40 % of the 120 px band.
-            sColor_Postions[1] = 0.4f;
+            sColor_Positions[1] = 0.4f;
             // The third colour sits at 60 %, taken from GRAFIKFAKTOR, so changing that constant
             // also moves this stop.
-            sColor_Postions[2] = GRAFIKFAKTOR;
+            sColor_Positions[2] = GRAFIKFAKTOR;
             // The last colour at the band's end.
-            sColor_Postions[3] = 1;
+            sColor_Positions[3] = 1;
 
             // Begrenzung
             System.Drawing.Color[] SurroundColor_Diffus = (System.Drawing.Color[])SurroundColor.Clone();
@@ -1091,7 +1091,7 @@ namespace Anw1 {
                 CBlend.Colors = SurroundColor_Diffus;
 
                 // ' Feldzuweisungen
-                CBlend.Positions = sColor_Postions;
+                CBlend.Positions = sColor_Positions;
 
                 // ' InterpolationColors ist immer eindimensionales Array
                 LinGradBrush.InterpolationColors = CBlend;
@@ -1201,23 +1201,23 @@ namespace Anw1 {
                         CBlend.Colors = SurroundColor_Diffus;
 
                         // ' Blend-Farbvorgabe Array für SurroundColor
-                        float[] sColor_Postions;
+                        float[] sColor_Positions;
 
                         // ' Platz für Farbwert + Position
-                        sColor_Postions = new float[4];
+                        sColor_Positions = new float[4];
 
                         // ' Postionen fest vorgeben
                         // ' Positionsvariablen vorbelegen
-                        sColor_Postions[0] = 0;
+                        sColor_Positions[0] = 0;
                         // The blend places the second colour at 30 % of the way from the boundary
                         // toward the centre point.
-                        sColor_Postions[1] = 0.3f;
+                        sColor_Positions[1] = 0.3f;
                         // The third colour at 60 %, from GRAFIKFAKTOR.
-                        sColor_Postions[2] = GRAFIKFAKTOR;
+                        sColor_Positions[2] = GRAFIKFAKTOR;
                         // The colours are fully blended at the centre.
-                        sColor_Postions[3] = 1;
+                        sColor_Positions[3] = 1;
                         // Positions and colours both have four entries, which ColorBlend requires.
-                        CBlend.Positions = sColor_Postions;
+                        CBlend.Positions = sColor_Positions;
 
                         // ' InterpolationColors ist immer eindimensionales Array
                         PathGradBrush_Surround.InterpolationColors = CBlend;
