@@ -7,13 +7,13 @@ using Anw1;
 using MDIPrj;
 using Xunit;
 
-/// <summary>J3, J18 bis J22: das Anwendung-1-Fenster allein und in der MDI-Formverwaltung</summary>
+/// <summary>Das Anwendung-1-Fenster allein und in der MDI-Formverwaltung</summary>
 public class Anwendung1Tests
 {
     static MenuItem Raum(ANWENDUNG1 a, int i) { return a.BGlobals.BasisHauptMenue.MenuItems[0].MenuItems[2].MenuItems[i]; }
 
     [Fact]
-    public void J3_Anwendung1_allein_Dialog_OK_behaelt_Abbrechen_stellt_her()
+    public void Anwendung1_allein_Dialog_OK_behaelt_Abbrechen_stellt_her()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -56,7 +56,7 @@ public class Anwendung1Tests
     }
 
     [Fact]
-    public void J18_bis_J22_Raumgrafik_Dialog_Lichtsensor_Beenden_Startwerte_im_MDI()
+    public void Raumgrafik_Dialog_Lichtsensor_Beenden_Startwerte_im_MDI()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -66,7 +66,7 @@ public class Anwendung1Tests
             ANWENDUNG1 a = (ANWENDUNG1)m.MdiChildren[0];
             Assert.True(Bediener.Warten(() => a.BGlobals.BitmapGrafik != null));
 
-            // J18: Raumgrafik über Menü und Kontextmenü, Radiomarken in beiden
+            // Raumgrafik über Menü und Kontextmenü, Radiomarken in beiden
             Raum(a, 4).PerformClick();
             Assert.Equal(4, a.AGlobals.Raumgrafik);
             Assert.True(Raum(a, 4).Checked && a.BGlobals.BasisKontextMenue.MenuItems[6].MenuItems[4].Checked && !Raum(a, 2).Checked);
@@ -74,7 +74,7 @@ public class Anwendung1Tests
             Assert.Equal(1, a.AGlobals.Raumgrafik);
             Assert.True(Raum(a, 1).Checked && !Raum(a, 4).Checked);
 
-            // J19/J20: ein Dialog für alle Anwendung-1-Fenster; Lichtsensor
+            // ein Dialog für alle Anwendung-1-Fenster; Lichtsensor
             a.BGlobals.BasisKontextMenue.MenuItems[7].PerformClick();
             ANW1_DIALOG d = m.MDIGlobals.Anw1_Dialog;
             Assert.NotNull(d);
@@ -95,7 +95,7 @@ public class Anwendung1Tests
             finally { Environment.SetEnvironmentVariable("MDI_LICHTSENSOR_LUX", null); }
             Bediener.Klicken(d, "OK");
 
-            // J21: Info-Box mit Logo; Beenden schließt das Fenster; J22: Startwerte geschrieben
+            // Info-Box mit Logo; Beenden schließt das Fenster; Startwerte geschrieben
             bool Logo = false;
             Bediener.Antwort("ABOUTBOX", b => { Logo = ((ABOUTBOX)b).logoPictureBox.Image != null; b.Close(); });
             a.BGlobals.BasisHauptMenue.MenuItems[2].MenuItems[5].PerformClick();

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Xunit;
 using zenraTra;
 
-/// <summary>J2, J10 bis J13, J15 bis J17, J23: das Basisprojekt-Fenster</summary>
+/// <summary>Das Basisprojekt-Fenster</summary>
 public class BasisprojektTests
 {
     const BindingFlags Intern = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -38,7 +38,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J2_Basisprojekt_startet_allein_zeichnet_und_schliesst_ohne_Ausnahme()
+    public void Basisprojekt_startet_allein_zeichnet_und_schliesst_ohne_Ausnahme()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -75,7 +75,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J10_Animation_zaehlt_Aufrufe_und_Pause_ueber_Menue_Kontextmenue_Maus_und_Taste()
+    public void Animation_zaehlt_Aufrufe_und_Pause_ueber_Menue_Kontextmenue_Maus_und_Taste()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -108,7 +108,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J11_Basisdialog_OK_uebernimmt_Abbrechen_nicht()
+    public void Basisdialog_OK_uebernimmt_Abbrechen_nicht()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -162,7 +162,7 @@ public class BasisprojektTests
     [InlineData(".gif", "47494638")]
     [InlineData(".jpg", "FFD8FF")]
     [InlineData(".tif", "49492A00")]
-    public void J12_Bild_speichern_im_Format_der_Endung(string Endung, string Kennung)
+    public void Bild_speichern_im_Format_der_Endung(string Endung, string Kennung)
     {
         Bediener.Ausfuehren(() =>
         {
@@ -180,7 +180,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J13_Bild_laden_mit_Rollbalken_Rad_und_Tasten_animiertes_GIF_und_Fehlermeldung()
+    public void Bild_laden_mit_Rollbalken_Rad_und_Tasten_animiertes_GIF_und_Fehlermeldung()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -233,7 +233,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J15_Statuszeile_Sprachen_Hilfesprachen_und_Ueber()
+    public void Statuszeile_Sprachen_Hilfesprachen_und_Ueber()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -264,7 +264,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J16_Startwerte_beim_Schliessen_geschrieben_und_beim_Laden_gelesen()
+    public void Startwerte_beim_Schliessen_geschrieben_und_beim_Laden_gelesen()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -292,7 +292,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J17_Ausnahmen_in_die_Datei_und_ihre_Zahl_beim_Schliessen()
+    public void Ausnahmen_in_die_Datei_und_ihre_Zahl_beim_Schliessen()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -311,7 +311,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J23_Beschleunigungssensor_liefert_Messwerte_oder_fehlt()
+    public void Beschleunigungssensor_liefert_Messwerte_oder_fehlt()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -372,7 +372,7 @@ public class BasisprojektTests
     }
 
     [Fact]
-    public void J14_Drucken_teilt_das_Bild_auf_Seiten_Seitenbereich_Abbrechen_zur_Vorschau_danach_neues_Bild()
+    public void Drucken_teilt_das_Bild_auf_Seiten_Seitenbereich_Abbrechen_zur_Vorschau_danach_neues_Bild()
     {
         Bediener.Ausfuehren(() =>
         {

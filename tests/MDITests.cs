@@ -7,7 +7,7 @@ using MDIPrj;
 using Xunit;
 using zenraTra;
 
-/// <summary>J1, J4 bis J9, J18 bis J22: die MDI-Formverwaltung mit ihren Fenstern, hinter der Lizenzprüfung</summary>
+/// <summary>Die MDI-Formverwaltung mit ihren Fenstern, hinter der Lizenzprüfung</summary>
 public class MDITests
 {
     static string Info;
@@ -41,7 +41,7 @@ public class MDITests
     static string[] Titel(MDI_FORM m) { return m.MdiChildren.Select(f => f.Text).OrderBy(t => t).ToArray(); }
 
     [Fact]
-    public void J1_Start_als_Testversion_und_Beenden_speichert()
+    public void Start_als_Testversion_und_Beenden_speichert()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -68,7 +68,7 @@ public class MDITests
     }
 
     [Fact]
-    public void J4_J5_Fenster_nummeriert_niedrigste_freie_Nummer_und_Schliessen()
+    public void Fenster_nummeriert_niedrigste_freie_Nummer_und_Schliessen()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -112,7 +112,7 @@ public class MDITests
     }
 
     [Fact]
-    public void J6_Konfigurationen_oeffnen_exportieren_und_importieren()
+    public void Konfigurationen_oeffnen_exportieren_und_importieren()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -165,7 +165,7 @@ public class MDITests
     }
 
     [Fact]
-    public void J7_Formen_anordnen_Statuszeile_minimieren_schliessen()
+    public void Formen_anordnen_Statuszeile_minimieren_schliessen()
     {
         Bediener.Ausfuehren(() =>
         {
@@ -197,7 +197,7 @@ public class MDITests
     }
 
     [Fact]
-    public void J8_J9_Sprachen_Hilfesprache_Infobox_und_Statuszeilentexte()
+    public void Sprachen_Hilfesprache_Infobox_und_Statuszeilentexte()
     {
         Bediener.Ausfuehren(() =>
         {
